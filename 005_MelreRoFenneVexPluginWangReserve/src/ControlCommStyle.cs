@@ -11,7 +11,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
     /// sender, so they must only be attached to a Control. The Cancel handlers ignore any other
     /// sender.
     /// </summary>
-    static class ControlCommStyle
+    public static class ControlCommStyle
     {
         public static void ControlMouseEnter(object sender, EventArgs e)
         {

@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.PluginApi;
+
+namespace FenneVex
+{
+    /// <summary>
+    /// The host's main window: one entry per plug-in found beside the program
+    /// (MelreRo.FenneVex.Plugin.*.dll, every IPlugIn in it), a theme colour switch, and the
+    /// plug-in forms it has opened.
+    /// </summary>
+    public class HostForm : Form, IAppContext, IPluginFormHolder
+    {
+        private static readonly Color[] ThemeColors = { Color.FromArgb(41, 128, 185), Color.FromArgb(39, 174, 96), Color.FromArgb(192, 57, 43) };
+        private readonly Dictionary<string, BaseForm> _pluginForms = new Dictionary<string, BaseForm>();
+        private readonly FlowLayoutPanel _entries = new FlowLayoutPanel();
+        private int _theme;
+
+        public HostForm()
+        {
+            Text = "FenneVex - " + GlobalCacheService.Instance.ShopConfig.ShopName + " (" + GlobalCacheService.Instance.Session.UserName + ")";
+            ClientSize = new Size(560, 300);
+            StartPosition = FormStartPosition.CenterScreen;
+            _entries.Dock = DockStyle.Fill;
+            _entries.Padding = new Padding(12);
+            Controls.Add(_entries);
+            foreach (var plugIn in PlugIns)
+            {
+                Button entry = new Button { Text = plugIn.Key, Size = new Size(120, 48), FlatStyle = FlatStyle.Flat, ForeColor = Color.White };
+                entry.Click += (s, e) => OpenPlugIn(plugIn.Key);
+                _entries.Controls.Add(entry);
+            }
+            Button theme = new Button { Text = "主题颜色", Size = new Size(120, 48) };
+            theme.Click += (s, e) => ColorService.Instance.ChangeColor(ThemeColors[++_theme % ThemeColors.Length]);
+            _entries.Controls.Add(theme);
+            ColorService.Instance.OnAppColorChanged += (s, e) => PaintEntries();
+            PaintEntries();
+        }
+
+        public IntPtr MainHandle
+        {
+            get { return Handle; }
+        }
+
+        /// <summary>Every plug-in beside the program, by name (the assembly's last part, e.g. "WangOrder").</summary>
+        public static SortedDictionary<string, Type> PlugIns
+        {
+            get
+            {
+                SortedDictionary<string, Type> plugIns = new SortedDictionary<string, Type>();
+                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "MelreRo.FenneVex.Plugin.*.dll"))
+                {
+                    Assembly assembly = Assembly.LoadFrom(file);
+                    Type[] types;
+                    try
+                    {
+                        types = assembly.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException ex)
+                    {
+                        types = ex.Types.Where(t => t != null).ToArray();
+                    }
+                    foreach (Type type in types.Where(t => typeof(IPlugIn).IsAssignableFrom(t) && !t.IsAbstract))
+                    {
+                        plugIns[assembly.GetName().Name.Split('.').Last()] = type;
+                    }
+                }
+                return plugIns;
+            }
+        }
+
+        public Dictionary<string, BaseForm> GetPluginForms()
+        {
+            return _pluginForms;
+        }
+
+        /// <summary>
+        /// Creates the plug-in with this host as its AppContext and shows its form; a form still
+        /// open is brought to the front instead.
+        /// </summary>
+        public BaseForm OpenPlugIn(string name)
+        {
+            BaseForm form;
+            if (_pluginForms.TryGetValue(name, out form) && !form.IsDisposed)
+            {
+                form.Activate();
+                return form;
+            }
+            Type type;
+            if (!PlugIns.TryGetValue(name, out type))
+            {
+                MessageBox.Show(this, "没有这个插件：" + name);
+                return null;
+            }
+            IPlugIn plugIn = (IPlugIn)Activator.CreateInstance(type);
+            plugIn.AppContext = this;
+            form = plugIn.CreatePlugInForm();
+            form.PlugInName = name;
+            _pluginForms[name] = form;
+            form.Show(this);
+            return form;
+        }
+
+        private void PaintEntries()
+        {
+            foreach (Button entry in _entries.Controls.OfType<Button>())
+            {
+                entry.BackColor = ColorService.Instance.NormalColor;
+                entry.ForeColor = Color.White;
+            }
+        }
+    }
+}

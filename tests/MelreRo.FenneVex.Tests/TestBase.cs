@@ -1,0 +1,112 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.Resources;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MelreRo.FenneVex.Tests
+{
+    /// <summary>
+    /// Every test runs as the host runs the plug-ins: settings read from a fresh copy of the
+    /// default Config folder, images loaded, and its own back-end stand-in (fresh state from the
+    /// seed files) on a free loopback port that the settings point at.
+    /// </summary>
+    public abstract class TestBase : IDisposable
+    {
+        public static readonly string OutputDir = AppDomain.CurrentDomain.BaseDirectory;
+        public const string PdfDir = "/var/spool/cups-pdf/out";
+
+        protected readonly FenneVexServer.FenneVexServer Server;
+        protected readonly string StartupPath;
+        private readonly DateTime _started = DateTime.Now;
+
+        protected TestBase()
+        {
+            StartupPath = Path.Combine(Path.GetTempPath(), "fennevex-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(StartupPath);
+            foreach (string file in Directory.GetFiles(Path.Combine(OutputDir, "Config")))
+            {
+                Directory.CreateDirectory(Path.Combine(StartupPath, "Config"));
+                File.Copy(file, Path.Combine(StartupPath, "Config", Path.GetFileName(file)));
+            }
+            GlobalCacheService.Instance.Init(StartupPath);
+            ImagesContainer.InitImageContainer();
+            Server = new FenneVexServer.FenneVexServer(Path.Combine(OutputDir, "Seed"));
+            Server.Start(FenneVexServer.FenneVexServer.FindFreePort());
+            GlobalCacheService.Instance.ProgramConfig.ServerUrl = "http://127.0.0.1:" + Server.Port;
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
+            Server.Stop();
+        }
+
+        /// <summary>Pumps the UI thread's messages until the condition holds; false on timeout.</summary>
+        public static bool WaitUntil(Func<bool> condition, int timeoutMilliseconds = 15000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeoutMilliseconds)
+                {
+                    return false;
+                }
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Text of the first PDF that CUPS wrote since the test began and that holds the text
+        /// (read with pdftotext); null when none appears in time.
+        /// </summary>
+        protected string WaitForPrint(string text, int timeoutMilliseconds = 30000)
+        {
+            string found = null;
+            WaitUntil(() =>
+            {
+                foreach (FileInfo pdf in new DirectoryInfo(PdfDir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= _started.AddSeconds(-1)))
+                {
+                    string content = PdfText(pdf.FullName);
+                    if (content != null && content.Contains(text))
+                    {
+                        found = content;
+                        return true;
+                    }
+                }
+                return false;
+            }, timeoutMilliseconds);
+            return found;
+        }
+
+        private static string PdfText(string path)
+        {
+            try
+            {
+                ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+                info.StandardOutputEncoding = System.Text.Encoding.UTF8;
+                using (Process process = Process.Start(info))
+                {
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit();
+                    return process.ExitCode == 0 ? output : null;
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+}
