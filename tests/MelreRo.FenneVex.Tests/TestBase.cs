@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
@@ -44,11 +46,73 @@ namespace MelreRo.FenneVex.Tests
 
         public virtual void Dispose()
         {
+            if (_dialogTimer != null)
+            {
+                _dialogTimer.Dispose();
+            }
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
             {
                 form.Dispose();
             }
             Server.Stop();
+        }
+
+        /// <summary>Texts of the message boxes answered by AnswerMessageBoxes, in order.</summary>
+        protected readonly List<string> Messages = new List<string>();
+        private System.Windows.Forms.Timer _dialogTimer;
+
+        /// <summary>
+        /// From now on every LFMessageBox that opens on this thread (modal, so the test thread is
+        /// inside its ShowDialog) is closed with the answer and its text added to Messages.
+        /// </summary>
+        protected void AnswerMessageBoxes(DialogResult answer = DialogResult.OK)
+        {
+            _dialogTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            _dialogTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "LFMessageBox" && f.Visible && f.Tag as string != "answered").ToList())
+                {
+                    box.Tag = "answered";
+                    Messages.Add(TextOf(box));
+                    box.DialogResult = answer;
+                }
+            };
+            _dialogTimer.Start();
+        }
+
+        /// <summary>All text shown in the control and its children, one per line.</summary>
+        public static string TextOf(Control control)
+        {
+            return string.Join("\n", new[] { control.Text }.Concat(control.Controls.Cast<Control>().Select(TextOf)).Where(t => !string.IsNullOrEmpty(t)));
+        }
+
+        /// <summary>A private field of the object (a form's control, a service's state).</summary>
+        public static T Field<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return (T)field.GetValue(target);
+                }
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>Calls a private method (a form's event handler) the way its event would.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+                if (method != null)
+                {
+                    return method.Invoke(target, args);
+                }
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
         }
 
         /// <summary>Pumps the UI thread's messages until the condition holds; false on timeout.</summary>
