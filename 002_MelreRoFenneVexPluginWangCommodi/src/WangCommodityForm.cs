@@ -1,7 +1,6 @@
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Common;
 using MelreRo.FenneVex.Domain;
-using MelreRo.FenneVex.Domain.Common;
 using MelreRo.FenneVex.Domain.Config;
 using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.Domain.Model;

@@ -518,7 +518,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
                             threadPrint.IsBackground = true;
                             threadPrint.Start(listToPrint);
                             //2：更新列表
-                            LoadOrderList("",1,17);
+                            InvokeAction(() => LoadOrderList("", 1, 17));
                         }
                         else
                         {
@@ -803,7 +803,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
         /// <summary>
         /// Order status codes arrive as strings. Any code not listed maps to an empty string.
         /// </summary>
-        private string GetOrderStatusString(string order_status)
+        internal static string GetOrderStatusString(string order_status)
         {
             string status = string.Empty;
             if (order_status == "600")
@@ -1292,7 +1292,6 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
                 lblPackageLoadRecordInfo.Visible = false;
                 lblPackageLoading.Visible = true;
                 dgvPackageRecords.Visible = false;
-                dgvOrderRecords.Visible = false;
 
                 // Only the latest package page request is kept, and any earlier one in flight is
                 // aborted.
