@@ -73,7 +73,7 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SettingPIDFrm";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "设置PID";
             this.ResumeLayout(false);
             this.PerformLayout();
