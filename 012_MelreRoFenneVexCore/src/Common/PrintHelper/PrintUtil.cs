@@ -96,6 +96,11 @@ namespace MelreRo.FenneVex.Common.PrintHelper
                     string unit = string.IsNullOrEmpty(text) ? "-" : text;
                     float unitWidth = Math.Max(1f, g.MeasureString(unit, font).Width * 0.6f);
                     text = new string(unit[0], Math.Max(1, (int)(width / unitWidth)));
+                    // One line on the page as in the measuring pass (a printer measures the unit narrower).
+                    while (text.Length > 1 && g.MeasureString(text, font).Width > width)
+                    {
+                        text = text.Substring(1);
+                    }
                 }
                 SizeF size = g.MeasureString(text, font, (int)width);
                 if (paint)
