@@ -228,7 +228,8 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             Load += WangOrderForm_Load;
 
             // Enter in the form runs both the order search and the refund search, each with its
-            // own search box, whichever tab is showing.
+            // own search box, whichever tab is showing. KeyPreview lets the form see the key first.
+            KeyPreview = true;
             KeyPress += WangOrderForm_KeyPress;
 
             //监听配置改变
@@ -1601,6 +1602,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             if (!string.IsNullOrEmpty(WangOrderService.Instance.WangOrderConfig.AliPID) && WangOrderService.Instance.WangOrderConfig.Store != null)
             {
                 lblRefundNoRecord.Visible = false;
+                lblRefundLoadFail.Visible = false;
                 dgvRefundRecords.Visible = false;
                 lblRefundLoading.Visible = true;
 
@@ -1681,6 +1683,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
 
                     dgvRefundRecords.Rows.Clear();
                     dgvRefundRecords.Visible = false;
+
+                    lblRefundLoadFail.Text = e.Info;
+                    lblRefundLoadFail.Visible = true;
 
                     lblRefundCount.Text = "0";
                     SetRefundFormLblNumCtrText();

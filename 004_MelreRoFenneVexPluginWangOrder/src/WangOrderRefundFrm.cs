@@ -19,7 +19,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
         /// shown goes through DoClose, so a new close path should too, to keep the two sends
         /// paired.
         /// </summary>
-        private const uint MaskMessage = 1133;
+        private const int MaskMessage = 1133;
 
         private IntPtr hWnd;
         private List<WangOrderDetail> wangOrderDetail;

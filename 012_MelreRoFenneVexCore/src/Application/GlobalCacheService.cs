@@ -41,6 +41,7 @@ namespace MelreRo.FenneVex.Application
         public OnlineOrderPrintConfig OnlineOrderPrintConfig { get; set; }
         public SeparateConfig SeparatePrintConfigInfo { get; set; }
         public UnSettlementInfo UnSettlementInfo { get; set; }
+        public WangOrderConfig WangOrderConfig { get; set; }
 
         /// <summary>The current settlement batch; every summary and order is booked under it.</summary>
         public string GuidValue { get; set; }
@@ -64,6 +65,7 @@ namespace MelreRo.FenneVex.Application
             OnlineOrderPrintConfig = LoadConfig<OnlineOrderPrintConfig>();
             SeparatePrintConfigInfo = LoadConfig<SeparateConfig>();
             UnSettlementInfo = LoadConfig<UnSettlementInfo>();
+            WangOrderConfig = LoadConfig<WangOrderConfig>();
             GuidValue = UnSettlementInfo.GuidValues.LastOrDefault();
             if (string.IsNullOrEmpty(GuidValue))
             {
