@@ -85,7 +85,7 @@ namespace FenneVexServer
             {
                 decimal receipt = WangOrders(Param(p, "pid"), Param(p, "shop_id")).Where(o => inRange(o["gmt_payment"])).Sum(o => (decimal)o["total_amount"]);
                 decimal refund = Table("wangOrderRefunds").Where(r => (string)r["shop_id"] == Param(p, "shop_id") && inRange(r["gmt_refund_pay"])).Sum(r => (decimal)r["refund_fee"]);
-                return new JObject { ["receipt_amount"] = receipt, ["refund_fee"] = refund };
+                return new JObject { ["receipt_amount"] = receipt.ToString("f2", CultureInfo.InvariantCulture), ["refund_fee"] = refund.ToString("f2", CultureInfo.InvariantCulture) };
             }
         }
 

@@ -1,0 +1,222 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.Common;
+using MelreRo.FenneVex.Domain.Model;
+using MelreRo.FenneVex.Plugin.WangOrder;
+using MelreRo.FenneVex.PluginApi;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MelreRo.FenneVex.Tests
+{
+    /// <summary>004 WangOrder: the plug-in's form as the host creates it, against the back-end stand-in.</summary>
+    public class WangOrderTests : TestBase
+    {
+        private const string Pid = "2088102170000001";
+        private const string ShopId = "2015060900077000000000000001";
+        private readonly Form _host = new Form();
+        private WangOrderForm _form;
+
+        private class TestAppContext : IAppContext
+        {
+            private readonly Form _main;
+            public TestAppContext(Form main) { _main = main; }
+            public IntPtr MainHandle { get { return _main.Handle; } }
+        }
+
+        /// <summary>The plug-in's form, shown, with the PID and store set as SettingFrm saves them.</summary>
+        private WangOrderForm OpenForm(string shopId = ShopId, bool monitor = false)
+        {
+            if (shopId != null)
+            {
+                WangOrderService.Instance.WangOrderConfig.AliPID = Pid;
+                WangOrderService.Instance.WangOrderConfig.Store = new WangCommodityStore { Shop_id = shopId, Main_shop_name = "梅尔若餐厅", Branch_shop_name = "人民广场店" };
+            }
+            WangOrderService.Instance.WangOrderConfig.AutoMonitorOrder = monitor;
+            _form = (WangOrderForm)new WangOrderPlugin { AppContext = new TestAppContext(_host) }.CreatePlugInForm();
+            _form.Show();
+            return _form;
+        }
+
+        private DataGridView Orders { get { return Field<DataGridView>(_form, "dgvOrderRecords"); } }
+        private string LabelText(string name) { return Field<Label>(_form, name).Text; }
+
+        private void WaitForOrders(int rows)
+        {
+            Assert.True(WaitUntil(() => Orders.Visible && Orders.Rows.Count == rows), "rows: " + Orders.Rows.Count + " " + LabelText("lblOrderLoadRecordInfo"));
+        }
+
+        /// <summary>What the store's table sums for today (local day) by the time field.</summary>
+        private decimal TodaySum(string table, string time, string amount)
+        {
+            int start = UnixTimeUtil.GetUnixTime(DateTime.Now.Date), now = FenneVexServer.FenneVexServer.Now();
+            lock (Server.Sync)
+            {
+                return Server.Table(table).Where(o => (string)o["shop_id"] == ShopId && o[time] != null && o[time].Type == JTokenType.Integer
+                    && (o["gmt_create"] == null || (int)o["gmt_create"] <= now) && (int)o[time] >= start && (int)o[time] < start + 86400).Sum(o => (decimal)o[amount]);
+            }
+        }
+
+        private JObject ServerOrder(string no)
+        {
+            lock (Server.Sync)
+            {
+                return (JObject)Server.Table("wangOrders").First(o => (string)o["out_trade_no"] == no);
+            }
+        }
+
+        private void ClickCell(DataGridView grid, string handler, int column, int row = 0)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Call(_form, handler, grid, new DataGridViewCellEventArgs(column, row));
+        }
+
+        public override void Dispose()
+        {
+            if (_form != null)
+            {
+                _form.Close();
+            }
+            base.Dispose();
+        }
+
+        [Fact]
+        public void OrderListLoadsWithTodaysTakingsSearchesAndPages()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            Assert.Equal("19", LabelText("lblOrderCount"));
+            Assert.Equal("KB10010019", Orders.Rows[0].Cells[0].Value);
+            Assert.True(WaitUntil(() => LabelText("labtotalmoney") == "当日收款总计：" + TodaySum("wangOrders", "gmt_payment", "total_amount").ToString("f2")), LabelText("labtotalmoney"));
+
+            Call(_form, "lblNext_Click", null, EventArgs.Empty);
+            WaitForOrders(2);
+            Assert.Equal("KB10010001", Orders.Rows[1].Cells[0].Value);
+
+            Field<TextBox>(_form, "txtOrderSearchContent").Text = "KB10010005";
+            Call(_form, "btnOrderSearch_Click", null, EventArgs.Empty);
+            Assert.True(WaitUntil(() => LabelText("lblOrderCount") == "1"));
+            WaitForOrders(1);
+            Assert.Equal("KB10010005", Orders.Rows[0].Cells[0].Value);
+        }
+
+        [Fact]
+        public void UpdateStatusRefreshesOneOrderFromTheBackEnd()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            Assert.Equal("已完成", Orders.Rows[0].Cells[4].Value);
+            lock (Server.Sync)
+            {
+                ServerOrder("KB10010019")["order_status"] = "604";
+            }
+            ClickCell(Orders, "dgvOrderRecords_CellClick", 7);
+            Assert.True(WaitUntil(() => "服务中".Equals(Orders.Rows[0].Cells[4].Value)));
+            Assert.Equal("服务中", Orders.Rows[0].Cells[4].Value);
+        }
+
+        [Fact]
+        public void NewOrderIsNoticedPrintedAndListed()
+        {
+            OpenForm(monitor: true);
+            WaitForOrders(17);
+            Assert.True(WaitUntil(() => Field<bool>(_form, "hasLoadOrder")));
+            int now = FenneVexServer.FenneVexServer.Now();
+            lock (Server.Sync)
+            {
+                Server.Table("wangOrders").Add(new JObject
+                {
+                    ["pid"] = Pid, ["shop_id"] = ShopId, ["out_trade_no"] = "KB10018888", ["table_num"] = "B03", ["total_amount"] = 36, ["refund_fee"] = 0,
+                    ["gmt_create"] = now, ["gmt_payment"] = now, ["order_status"] = "603", ["trade_status"] = "TRADE_SUCCESS",
+                    ["details"] = new JArray(new JObject { ["food_id"] = "F04", ["subject"] = "酸梅汤", ["num"] = 2, ["price"] = 8, ["refund_num"] = 0 },
+                        new JObject { ["food_id"] = "F02", ["subject"] = "鱼香肉丝", ["num"] = 1, ["price"] = 20, ["refund_num"] = 0 })
+                });
+            }
+            Assert.True(WaitUntil(() => Field<Label>(_form, "lblNewOrderNotify").Visible && LabelText("lblOrderCount") == "20", 25000));
+            Assert.Equal("KB10018888", Orders.Rows[0].Cells[0].Value);
+            string receipt = WaitForPrint("KB10018888");
+            Assert.NotNull(receipt);
+            Assert.Contains("x1 20.00", receipt);
+        }
+
+        [Fact]
+        public void TablesShowAndChangeStatusFromTheirMenu()
+        {
+            OpenForm();
+            Call(_form, "lblDeskManager_Click", null, EventArgs.Empty);
+            FlowLayoutPanel tiles = Field<FlowLayoutPanel>(_form, "flowDeskContainer");
+            Assert.True(WaitUntil(() => tiles.Controls.Count == 8));
+            WangDeskControl a01 = tiles.Controls.OfType<WangDeskControl>().First();
+            Assert.Equal(new[] { "空闲", "(1-2)", "A01" }, TextOf(a01).Split('\n'));
+
+            Call(a01, "menuItemDeskSetOccupy_Click", null, EventArgs.Empty);
+            Assert.True(WaitUntil(() => TextOf(a01).StartsWith("占用")));
+            lock (Server.Sync)
+            {
+                Assert.Equal("1", (string)Server.Table("wangDesks").First(d => (string)d["table_num"] == "A01")["table_status"]);
+            }
+        }
+
+        [Fact]
+        public void SettingsSetPidAndStoreAndTheListReloads()
+        {
+            AnswerMessageBoxes();
+            OpenForm(shopId: null);
+            Call(_form, "lblUpdateOrder_Click", null, EventArgs.Empty);
+            Assert.Contains("暂无pid或商店设置，请先设置", Messages.Single());
+
+            Call(_form, "lblSetting_Click", null, EventArgs.Empty);
+            Form setting = System.Windows.Forms.Application.OpenForms.OfType<SettingFrm>().Single();
+            Timer pidDialog = new Timer { Interval = 50 };
+            pidDialog.Tick += (s, e) =>
+            {
+                Form pid = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "SettingPIDFrm" && f.Visible);
+                if (pid != null)
+                {
+                    pidDialog.Stop();
+                    Field<TextBox>(pid, "txtPID").Text = Pid;
+                    Call(pid, "lblSure_Click", null, EventArgs.Empty);
+                }
+            };
+            pidDialog.Start();
+            Call(setting, "linkLabelModifyPID_LinkClicked", null, null);
+            FlowLayoutPanel stores = Field<FlowLayoutPanel>(setting, "flowLayoutStores");
+            Assert.True(WaitUntil(() => stores.Controls.Count == 2));
+            Assert.Equal("梅尔若餐厅（人民广场店）", stores.Controls[0].Text);
+            ((RadioButton)stores.Controls[0]).Checked = true;
+            Field<CheckBox>(setting, "chkAutoCheckOrder").Checked = false;
+            Field<TextBox>(setting, "txtCustomerHeader").Text = "Customer copy";
+            Assert.Contains("PDF", Field<ComboBox>(setting, "cmbCustomerPrinter").Items.Cast<string>());
+            Call(setting, "lblSave_Click", null, EventArgs.Empty);
+
+            Assert.True(setting.IsDisposed);
+            WaitForOrders(17);
+            JObject saved = JObject.Parse(File.ReadAllText(Path.Combine(StartupPath, "Config", "WangOrderConfig.json")));
+            Assert.Equal(Pid, (string)saved["AliPID"]);
+            Assert.Equal(ShopId, (string)saved["Store"]["Shop_id"]);
+            Assert.Equal("Customer copy", (string)saved["CustomerHeader"]);
+            Assert.Equal("PDF", (string)saved["CustomerPrintName"]);
+        }
+
+        [Fact]
+        public void ThemeColourChangeRecoloursTheForm()
+        {
+            OpenForm();
+            Color old = ColorService.Instance.NormalColor;
+            ColorService.Instance.ChangeColor(Color.FromArgb(192, 57, 43));
+            try
+            {
+                Assert.Equal(Color.FromArgb(192, 57, 43), Field<Label>(_form, "lblSetting").BackColor);
+                Assert.Equal(Color.FromArgb(192, 57, 43), Field<Panel>(_form, "pnlOrderRecordTitle").BackColor);
+            }
+            finally
+            {
+                ColorService.Instance.ChangeColor(old);
+            }
+        }
+    }
+}
