@@ -48,7 +48,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
             WangOrderService.Instance.OnOrderRecordUpdateCompeleted += Instance_OnOrderRecordUpdateCompeleted;
-            this.FormClosed += (s, e) =>
+            this.Disposed += (s, e) =>
             {
                 ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
                 WangOrderService.Instance.OnOrderRecordUpdateCompeleted -= Instance_OnOrderRecordUpdateCompeleted;

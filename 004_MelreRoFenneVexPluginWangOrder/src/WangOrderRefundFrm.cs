@@ -178,6 +178,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             if (e.Result)
             {
                 LFMessageBox.Show("提交成功！");
+                // lblSave_Click disabled the form for the submit, and under Mono a disabled form
+                // ignores Close.
+                this.Enabled = true;
                 DoClose();
             }
             else

@@ -218,5 +218,125 @@ namespace MelreRo.FenneVex.Tests
                 ColorService.Instance.ChangeColor(old);
             }
         }
+
+        private Form OpenDetailOfFirstOrder()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            ClickCell(Orders, "dgvOrderRecords_CellClick", 6);
+            return System.Windows.Forms.Application.OpenForms.OfType<WangOrderRecordDetailFrm>().Single();
+        }
+
+        [Fact]
+        public void ViewOpensTheOrderDetail()
+        {
+            Form detail = OpenDetailOfFirstOrder();
+            Assert.Contains("订单号：KB10010019", TextOf(detail));
+            Assert.Contains("订单金额：40.00元", TextOf(detail));
+            DataGridView dishes = Field<DataGridView>(detail, "dgvOrderList");
+            Assert.Equal(new object[] { "宫保鸡丁", "米饭", "酸梅汤" }, dishes.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+        }
+
+        [Fact]
+        public void StatusChangedInTheDetailReachesTheList()
+        {
+            AnswerMessageBoxes();
+            Form detail = OpenDetailOfFirstOrder();
+            Field<ComboBox>(detail, "cmbOrderStatus").SelectedIndex = 2;
+            Call(detail, "lblUpdateStatus_Click", null, EventArgs.Empty);
+            Assert.Equal("修改成功！", Messages.Single().Split('\n')[1]);
+            Assert.Equal("服务中", Orders.Rows[0].Cells[4].Value);
+            Assert.Equal("604", (string)ServerOrder("KB10010019")["order_status"]);
+        }
+
+        private WangOrderRefundFrm OpenRefund(string no, int rows)
+        {
+            WangOrderRefundFrm refund = new WangOrderRefundFrm(_host.Handle, no);
+            refund.Show();
+            Assert.True(WaitUntil(() => Field<DataGridView>(refund, "dgvOrderList").Rows.Count == rows));
+            return refund;
+        }
+
+        [Fact]
+        public void RefundIsSavedAndShowsInListTotalAndOrder()
+        {
+            AnswerMessageBoxes();
+            OpenForm();
+            WaitForOrders(17);
+            WangOrderRefundFrm refund = OpenRefund("KB10010002", 3);
+            Assert.Equal("114.00", Field<TextBox>(refund, "txtBoxPrice").Text);
+            DataGridView dishes = Field<DataGridView>(refund, "dgvOrderList");
+            Call(refund, "dgvOrderList_CellClick", dishes, new DataGridViewCellEventArgs(0, 2));
+            Assert.Equal("56.00", Field<TextBox>(refund, "txtBoxPrice").Text);
+            Field<TextBox>(refund, "txtBoxPsw").Text = "888888";
+            Call(refund, "lblSave_Click", null, EventArgs.Empty);
+
+            Assert.Contains("提交成功！", Messages.Single());
+            Assert.True(WaitUntil(() => refund.IsDisposed));
+            Assert.Equal(56m, (decimal)ServerOrder("KB10010002")["refund_fee"]);
+            Assert.True(WaitUntil(() => LabelText("lblRefundCount") == "2"));
+            Assert.Equal("KB10010002", Field<DataGridView>(_form, "dgvRefundRecords").Rows[0].Cells[0].Value);
+            Assert.True(WaitUntil(() => LabelText("labtotalrefundmoney") == "当日退款金额：" + TodaySum("wangOrderRefunds", "gmt_refund_pay", "refund_fee").ToString("f2")), LabelText("labtotalrefundmoney"));
+            Assert.Equal(56m, WangOrderService.Instance.GetOrderRecord(Pid, ShopId, "KB10010002").Refund_fee);
+            OpenRefund("KB10010002", 1);
+        }
+
+        [Fact]
+        public void RefundRefusesAWrongPasswordAndAnEmptySelection()
+        {
+            AnswerMessageBoxes();
+            OpenForm();
+            WangOrderRefundFrm refund = OpenRefund("KB10010003", 3);
+            Field<TextBox>(refund, "txtBoxPsw").Text = "123456";
+            Call(refund, "lblSave_Click", null, EventArgs.Empty);
+            Field<CheckBox>(refund, "chkBoxAll").Checked = false;
+            Call(refund, "chkBoxAll_Click", null, EventArgs.Empty);
+            Call(refund, "lblSave_Click", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "退款密码错误", "请选择需要退款的记录！" }, Messages.Select(m => m.Split('\n')[1]));
+            Assert.Equal(0m, (decimal)ServerOrder("KB10010003")["refund_fee"]);
+        }
+
+        [Fact]
+        public void RefundHistoryOfOneOrder()
+        {
+            OpenForm();
+            WangOrderRefundDetailFrm history = new WangOrderRefundDetailFrm(_host.Handle, "KB10010001");
+            history.Show();
+            DataGridView rows = Field<DataGridView>(history, "dgvOrderList");
+            Assert.True(WaitUntil(() => rows.Rows.Count == 1));
+            Assert.Equal("KB10010001R1", rows.Rows[0].Cells[0].Value);
+            Assert.Equal(28m, rows.Rows[0].Cells[2].Value);
+        }
+
+        [Fact]
+        public void RefundRecordsTabListsSearchesAndOpensADetail()
+        {
+            OpenForm();
+            Call(_form, "lblRefundManager_Click", null, EventArgs.Empty);
+            DataGridView refunds = Field<DataGridView>(_form, "dgvRefundRecords");
+            Assert.True(WaitUntil(() => refunds.Visible && refunds.Rows.Count == 1));
+            Field<TextBox>(_form, "txtRefundSearchContent").Text = "KB10010002";
+            Call(_form, "btnRefundSearch_Click", null, EventArgs.Empty);
+            Assert.True(WaitUntil(() => Field<Label>(_form, "lblRefundNoRecord").Visible));
+            Field<TextBox>(_form, "txtRefundSearchContent").Text = "KB10010001";
+            Call(_form, "btnRefundSearch_Click", null, EventArgs.Empty);
+            Assert.True(WaitUntil(() => refunds.Visible && refunds.Rows.Count == 1));
+
+            ClickCell(refunds, "dgvRefundRecords_CellClick", 4);
+            Form detail = System.Windows.Forms.Application.OpenForms.OfType<WangOrderRefundRecordDetailFrm>().Single();
+            Assert.Contains("退款单号：KB10010001R1", TextOf(detail));
+            Assert.Equal("宫保鸡丁", Field<DataGridView>(detail, "dgvOrderList").Rows[0].Cells[0].Value);
+        }
+
+        [Fact]
+        public void FailedRefundListLoadShowsWhy()
+        {
+            OpenForm(shopId: "2015060900077000000000000009");
+            Call(_form, "lblRefundManager_Click", null, EventArgs.Empty);
+            Label fail = Field<Label>(_form, "lblRefundLoadFail");
+            Assert.True(WaitUntil(() => fail.Visible));
+            Assert.Equal("门店不存在", fail.Text);
+        }
     }
 }
