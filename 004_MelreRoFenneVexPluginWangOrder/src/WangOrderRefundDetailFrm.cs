@@ -52,8 +52,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
 
             //退款列表
             this.InitOrderListView();
-            // The form requests page 1 with up to 100 records, not the default 17.
-            this.LoadRefundList(Out_trade_no, 1, 100);
+            // The form requests page 1 with up to 100 records, not the default 17, once it has a
+            // handle: the result comes back through Invoke.
+            this.Load += (s, e) => this.LoadRefundList(Out_trade_no, 1, 100);
             // The theme colour replaces the designer's green on the title bar and the header
             // strip.
             this.InitControlColor();

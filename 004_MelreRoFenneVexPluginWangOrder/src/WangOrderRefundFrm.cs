@@ -66,7 +66,8 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             this.pbClose.MouseUp += ControlCommStyle.ImageMouseUp;
 
             InitOrderListView();
-            LoadRefundList(Out_trade_no);
+            // Loaded once the form has a handle: the result comes back through Invoke.
+            Load += (s, e) => LoadRefundList(Out_trade_no);
 
             InitControlColor();
 
