@@ -242,7 +242,7 @@ namespace FenneVexServer
                 {
                     ["pid"] = order["pid"], ["shop_id"] = order["shop_id"],
                     ["out_request_no"] = (string)order["out_trade_no"] + "R" + (refunds.Count(r => (string)r["out_trade_no"] == (string)order["out_trade_no"]) + 1),
-                    ["out_trade_no"] = order["out_trade_no"], ["table_num"] = order["table_num"], ["refund_fee"] = fee,
+                    ["out_trade_no"] = order["out_trade_no"], ["table_num"] = order["table_num"], ["refund_fee"] = fee.ToString("f2", CultureInfo.InvariantCulture),
                     ["gmt_refund_pay"] = Now(), ["refund_reason"] = Param(p, "refund_reason"), ["refund_detail"] = subjects
                 };
                 refunds.Add(refund);
