@@ -19,7 +19,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
         /// shown goes through DoClose, so a new close path should too, to keep the two sends
         /// paired.
         /// </summary>
-        private const uint MaskMessage = 1133;
+        private const int MaskMessage = 1133;
 
         private IntPtr hWnd;
         private List<WangOrderDetail> wangOrderDetail;
@@ -66,7 +66,8 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             this.pbClose.MouseUp += ControlCommStyle.ImageMouseUp;
 
             InitOrderListView();
-            LoadRefundList(Out_trade_no);
+            // Loaded once the form has a handle: the result comes back through Invoke.
+            Load += (s, e) => LoadRefundList(Out_trade_no);
 
             InitControlColor();
 
@@ -178,6 +179,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             if (e.Result)
             {
                 LFMessageBox.Show("提交成功！");
+                // lblSave_Click disabled the form for the submit, and under Mono a disabled form
+                // ignores Close.
+                this.Enabled = true;
                 DoClose();
             }
             else
