@@ -26,7 +26,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                 // Taken before the request and paired with the time taken after it, so the record
                 // spans the server call.
                 int currentSinceEndTime = UnixTimeUtil.GetUnixTime(DateTime.Now);
-                string result = _cashService.Get_MerSummery(Application.GlobalCacheService.Instance.ProgramConfig.Key, Application.GlobalCacheService.Instance.ProgramConfig.SecretKey, "mer.summary",
+                string result = _cashService.Get_PrepayMerSummery(Application.GlobalCacheService.Instance.ProgramConfig.Key, Application.GlobalCacheService.Instance.ProgramConfig.SecretKey, "mer.summary",
                    Application.GlobalCacheService.Instance.ProgramConfig.Key, "", "", ComputerUtil.Instance.GetMacAddress(), 0, 0);
                 var currentEndTime = UnixTimeUtil.GetUnixTime(DateTime.Now);
                 dynamic resultObj = JsonHelper.Deserialize(result.ToString());

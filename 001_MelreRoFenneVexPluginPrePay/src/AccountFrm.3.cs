@@ -1,17 +1,14 @@
 using MelreRo.FenneVex.Common;
-using MelreRo.FenneVex.WinFramework;
-using MelreRo.FenneVex.PlugIn.MobilePay.Service;
 using Newtonsoft.Json.Linq;
 using MelreRo.FenneVex.Resources;
 using Newtonsoft.Json;
 using MelreRo.FenneVex.Domain.Model;
 using System;
 using System.Windows.Forms;
-using MelreRo.FenneVex.Plugin.PrePay.Resources;
 
 namespace MelreRo.FenneVex.Plugin.PrePay
 {
-    public class AccountFrm : Form
+    public partial class AccountFrm : Form
     {
 
         /// <summary>

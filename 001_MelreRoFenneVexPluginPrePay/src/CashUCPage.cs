@@ -311,7 +311,13 @@ namespace MelreRo.FenneVex.Plugin.PrePay
         {
             int pageCount = GetPageCount(page);
             int currentPage = page.CurrentPage;
-            int num5 = int.Parse(lblNum5.Text);
+            // With five pages or fewer every page has its label (lblNum5 may be blank), so there
+            // is nothing to shift.
+            int num5;
+            if (!int.TryParse(lblNum5.Text, out num5))
+            {
+                return;
+            }
             if (currentPage > num5)
             {
                 // Once the current page passes the last shown number, the window advances by a
@@ -327,9 +333,9 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                     lblNum5.Text = (num5 + 5).ToString();
                     lblNum1.BackColor = ColorService.Instance.NormalColor;
                     lblNum1.ForeColor = SystemColors.Control;
-                    lblNum5.ForeColor = lblNum3.ForeColor = lblNum4.ForeColor = lblNum5.ForeColor =
+                    lblNum2.ForeColor = lblNum3.ForeColor = lblNum4.ForeColor = lblNum5.ForeColor =
                         SystemColors.ActiveCaptionText;
-                    lblNum5.BackColor = lblNum3.BackColor = lblNum4.BackColor = lblNum5.BackColor =
+                    lblNum2.BackColor = lblNum3.BackColor = lblNum4.BackColor = lblNum5.BackColor =
                         SystemColors.Control;
                 }
                 else
@@ -343,9 +349,9 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                     {
                         lblNum1.BackColor = ColorService.Instance.NormalColor;
                         lblNum1.ForeColor = SystemColors.Control;
-                        lblNum5.ForeColor = lblNum3.ForeColor = lblNum4.ForeColor = lblNum5.ForeColor =
+                        lblNum2.ForeColor = lblNum3.ForeColor = lblNum4.ForeColor = lblNum5.ForeColor =
                             SystemColors.ActiveCaptionText;
-                        lblNum5.BackColor = lblNum3.BackColor = lblNum4.BackColor = lblNum5.BackColor =
+                        lblNum2.BackColor = lblNum3.BackColor = lblNum4.BackColor = lblNum5.BackColor =
                             SystemColors.Control;
                     }
                     else if (lblNum2.Text == currentPage.ToString())

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using MelreRo.FenneVex.Application;
-using MelreRo.FenneVex.Application.DTO;
 using Newtonsoft.Json;
 using MelreRo.FenneVex.Common;
 using MelreRo.FenneVex.Domain.Model;

@@ -1,8 +1,6 @@
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Common;
-using MelreRo.FenneVex.Common.Network;
 using MelreRo.FenneVex.Domain.Model;
-using MelreRo.FenneVex.Domain.Model.DTO;
 using MelreRo.FenneVex.Infrastructure.Repository;
 using MelreRo.FenneVex.Plugin.Cash;
 using MelreRo.FenneVex.Plugin.Cash.Common;

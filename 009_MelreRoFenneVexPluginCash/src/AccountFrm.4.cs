@@ -1,16 +1,12 @@
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Common;
-using MelreRo.FenneVex.Domain.AlertMsgModel;
 using MelreRo.FenneVex.Domain.Config;
 using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.Domain.Model;
 using MelreRo.FenneVex.Infrastructure.Repository;
 using MelreRo.FenneVex.Plugin.Cash.Common;
-using MelreRo.FenneVex.Plugin.Cash.Printer;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PluginStandard;
-using PluginStandard.ConfigModel;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -13,7 +13,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
     /// <summary>
     /// 结算记录
     /// </summary>
-    public partial class AccountFrm : Form
+    public partial class AccountRecordFrm : Form
     {
         /// <summary>
         /// 结算记录Index
@@ -42,7 +42,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
         /// <summary>
         /// 结算记录UI
         /// </summary>
-        public AccountFrm()
+        public AccountRecordFrm()
         {
             InitializeComponent();
         }
@@ -58,8 +58,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
             InitDate();
             InitEvent();
             InitData();
-            InitReqData();
             InitDataGridView();
+            InitReqData();
         }
 
         /// <summary>
@@ -121,11 +121,11 @@ namespace MelreRo.FenneVex.Plugin.Cash
                 var result = CashSvc.GetPaySummaryReportNew(pageSize, index, startTime, endTime);//分页条数，分页数
                 // A failed page is still counted as a full page in totalSize, and no money is
                 // added for it.
-                if (result.Code == (int)CommonResultCode.Success)
+                if (result.IsSuccess)
                 {
                     // 获取结算详情值
-                    var accountData = result.Data as JArray;
-                    // If Data is not a JArray, accountData is null and the exception is swallowed
+                    var accountData = JArray.Parse(result.Data);
+                    // If Data is not a JSON array, JArray.Parse throws and the exception is swallowed
                     // by the catch below, leaving the totals as far as they got.
                     foreach (var m in accountData)
                     {
@@ -137,6 +137,11 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     hasNextPage = AccountHasNextPage(result);
                     // 数量累加
                     totalSize += accountData.Count;
+                    // 第一页在全部页数统计完后显示
+                    if (index == 1)
+                    {
+                        BindAccountData(index, accountData);
+                    }
 
 
                 }
@@ -162,7 +167,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
         private bool AccountHasNextPage(CommonResult result)
         {
             // 获取结算详情
-            var accountData = result.Data as JArray;
+            var accountData = JArray.Parse(result.Data);
             // A full page means more may follow, so the next page is requested recursively before
             // this page's count is added to totalSize. A short or empty page ends the walk, with
             // one call level per full page. An exact multiple ends with an empty request: 4
@@ -401,10 +406,10 @@ namespace MelreRo.FenneVex.Plugin.Cash
                 // 获取结算合计
                 var result = CashSvc.GetPaySummaryReportNew(pageSize, index, startTime, endTime);
 
-                if (result.Code == (int)CommonResultCode.Success)
+                if (result.IsSuccess)
                 {
                     // 获取结算详情值
-                    var accountData = result.Data as JArray;
+                    var accountData = JArray.Parse(result.Data);
                     foreach (var m in accountData)
                     {
 
@@ -413,6 +418,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
 
                     // 数量累加
                     totalSize += accountData.Count;
+                    BindAccountData(index, accountData);
 
                 }
                 else

@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Domain.Model;
-using MelreRo.FenneVex.Util;
 using MelreRo.FenneVex.Common;
-using MelreRo.FenneVex.Application.DTO;
-using MelreRo.FenneVex.Domain.Model.Params;
-using MelreRo.FenneVex.MobilePay;
 using MelreRo.FenneVex.Infrastructure.Repository;
 using MelreRo.FenneVex.PluginApi;
 

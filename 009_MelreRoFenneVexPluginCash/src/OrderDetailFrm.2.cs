@@ -8,7 +8,6 @@ using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.Plugin.Cash.Controls;
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Domain;
-using MelreRo.FenneVex.Domain.Response;
 
 namespace MelreRo.FenneVex.Plugin.Cash
 {
@@ -80,12 +79,12 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     dynamic lists = objDetail.lists;
                     dynamic detailMessage = objDetail.message;
                     dynamic detailStatus = objDetail.status;
-                    List<dynamic> orderList = lists as List<dynamic>;
+                    List<dynamic> orderList = lists.ToObject<List<dynamic>>();
                     if (detailMessage == "SUCCESS" && detailStatus == "10000")
                     {
                         dynamic FirstDynamic = orderList.Where(name => name.orderid == _model.OrderId).FirstOrDefault();
                         dynamic midi = FirstDynamic.service;
-                        if (!String.IsNullOrEmpty(midi))
+                        if (!String.IsNullOrEmpty((string)midi))
                         {
                             String[] strAry = midi.ToString().Split('.');
                             merchantCode = strAry[0] + "." + strAry[1] + "." + "refund_order";
@@ -130,7 +129,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
                                 resmodel = _cashService.GetNewQuery_Refund(service_convent(_model.Payment, _model.Bank_Type), GlobalCacheService.Instance.ProgramConfig.Key, _model.OrderId, GlobalCacheService.Instance.ProgramConfig.SecretKey, "", "");
                             }
 
-                            if (resmodel.Result == ResultCode.成功)
+                            if (resmodel.Result == ResultCode.Success)
                             {
                                 ifs = resmodel.Data as List<dynamic>;
                                 if (ifs.Count > 0)
@@ -168,7 +167,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
                             {
                                 if (objstr.lists != null)
                                 {
-                                    dynamic info = (objstr.lists as List<dynamic>).FirstOrDefault();
+                                    dynamic info = ((List<dynamic>)objstr.lists.ToObject<List<dynamic>>()).FirstOrDefault();
                                     if (info.m_paytype == "cash")
                                     {
                                         orderItem.PayType = 2;

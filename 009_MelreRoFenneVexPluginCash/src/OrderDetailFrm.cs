@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
-using MelreRo.FenneVex.Application.Frame;
 using MelreRo.FenneVex.Common;
 using MelreRo.FenneVex.Domain.Model;
 
@@ -29,9 +28,9 @@ namespace MelreRo.FenneVex.Plugin.Cash
 					var getstr = _cashService.NewGetOrderDetailByOrderId(_model.OrderId, payEnum, "", "", "", "");														//获取最新的订单查询返回字符串
 					var myQrResult = JsonHelper.Deserialize(getstr);																								//反序列化为动态类
 					dynamic myQrResulttrade_sate = myQrResult.status;																										//交易状态
-					dynamic myQrResultresult_code = System.Linq.Enumerable.FirstOrDefault(myQrResult.lists as System.Collections.Generic.List<dynamic>).paystatus;																	//交易详细状态
-					dynamic DetailList = System.Linq.Enumerable.FirstOrDefault(myQrResult.lists as System.Collections.Generic.List<object>);								//调用扫码支付提供的数据类
-					dynamic DetailList_is_refund = System.Linq.Enumerable.FirstOrDefault(myQrResult.lists as System.Collections.Generic.List<dynamic>).is_refund;		//是否已经退款标记
+					dynamic myQrResultresult_code = System.Linq.Enumerable.FirstOrDefault((System.Collections.Generic.List<dynamic>)myQrResult.lists.ToObject<System.Collections.Generic.List<dynamic>>()).paystatus;																	//交易详细状态
+					dynamic DetailList = System.Linq.Enumerable.FirstOrDefault((System.Collections.Generic.List<object>)myQrResult.lists.ToObject<System.Collections.Generic.List<object>>());								//调用扫码支付提供的数据类
+					dynamic DetailList_is_refund = System.Linq.Enumerable.FirstOrDefault((System.Collections.Generic.List<dynamic>)myQrResult.lists.ToObject<System.Collections.Generic.List<dynamic>>()).is_refund;		//是否已经退款标记
 					if (myQrResulttrade_sate == "10000")																					//如果调用流水查询接口成功
 					{
 						if (myQrResultresult_code != null)

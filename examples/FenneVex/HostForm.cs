@@ -12,7 +12,7 @@ namespace FenneVex
 {
     /// <summary>
     /// The host's main window: one entry per plug-in found beside the program
-    /// (MelreRo.FenneVex.Plugin.*.dll, every IPlugIn in it), a theme colour switch, and the
+    /// (MelreRo.FenneVex.Plugin.*.dll, or .exe for 009, every IPlugIn in it), a theme colour switch, and the
     /// plug-in forms it has opened.
     /// </summary>
     public class HostForm : Form, IAppContext, IPluginFormHolder
@@ -54,7 +54,7 @@ namespace FenneVex
             get
             {
                 SortedDictionary<string, Type> plugIns = new SortedDictionary<string, Type>();
-                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "MelreRo.FenneVex.Plugin.*.dll"))
+                foreach (string file in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "MelreRo.FenneVex.Plugin.*.*").Where(f => f.EndsWith(".dll") || f.EndsWith(".exe")))
                 {
                     Assembly assembly = Assembly.LoadFrom(file);
                     Type[] types;

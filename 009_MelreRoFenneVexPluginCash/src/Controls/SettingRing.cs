@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
-using MelreRo.FenneVex.Domain.Constants;
 using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.PluginApi;
 using MelreRo.FenneVex.Resources;

@@ -16,5 +16,22 @@ namespace MelreRo.FenneVex.Common
             }
             return !string.IsNullOrEmpty(ruleIds) && ruleIds.Split(',').Any(r => r.Trim() == power);
         }
+
+        /// <summary>
+        /// The payment provider of a bank type code: "0" pay, "3" fuiou, "4" mybank, "5" heli,
+        /// "6" lspay. Anything else (a name already) comes back as it is.
+        /// </summary>
+        public static string GetBankTypeName(string bankType)
+        {
+            switch (bankType)
+            {
+                case "0": return "pay";
+                case "3": return "fuiou";
+                case "4": return "mybank";
+                case "5": return "heli";
+                case "6": return "lspay";
+                default: return bankType;
+            }
+        }
     }
 }

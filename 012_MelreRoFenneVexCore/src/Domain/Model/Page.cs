@@ -1,0 +1,12 @@
+namespace MelreRo.FenneVex.Domain.Model
+{
+    /// <summary>
+    /// The page a list shows: its number (from 1), its size and the count of all rows.
+    /// </summary>
+    public class Page
+    {
+        public int CurrentPage { get; set; }
+        public int PageSize { get; set; }
+        public int DataCount { get; set; }
+    }
+}
