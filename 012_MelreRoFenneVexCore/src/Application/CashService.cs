@@ -316,9 +316,10 @@ namespace MelreRo.FenneVex.Application
             lines.Add(new ContentProperty { Content = text, Font = new Font(FontName, 9f) });
         }
 
+        /// <summary>A rule of dashes as plain text (a Line item can wrap to several lines on a printer under Mono).</summary>
         private static void Rule(List<ContentProperty> lines)
         {
-            lines.Add(new ContentProperty { ContentType = ContentTypeEnum.Line, Content = "-", Font = new Font(FontName, 9f) });
+            Text(lines, new string('-', 36));
         }
 
         private static string FontName
