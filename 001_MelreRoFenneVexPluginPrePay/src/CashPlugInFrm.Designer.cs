@@ -110,19 +110,25 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             this.dgvOrders.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvOrders.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvOrders_CellFormatting);
             this.colOrderId.DataPropertyName = "OrderId";
+            this.colOrderId.Name = "colOrderId";
             this.colOrderId.HeaderText = "订单号";
             this.colOrderId.FillWeight = 160F;
             this.colPayment.DataPropertyName = "Payment";
+            this.colPayment.Name = "colPayment";
             this.colPayment.HeaderText = "支付方式";
             this.colPayMoney.DataPropertyName = "PayMoney";
+            this.colPayMoney.Name = "colPayMoney";
             this.colPayMoney.HeaderText = "授权金额";
             this.colPayMoney.DefaultCellStyle.Format = "F2";
             this.colFinishMoney.DataPropertyName = "Pri_Paymoney";
+            this.colFinishMoney.Name = "colFinishMoney";
             this.colFinishMoney.HeaderText = "完成金额";
             this.colFinishMoney.DefaultCellStyle.Format = "F2";
             this.colStatus.DataPropertyName = "PayStatus";
+            this.colStatus.Name = "colStatus";
             this.colStatus.HeaderText = "状态";
             this.colAddTime.DataPropertyName = "AddTime";
+            this.colAddTime.Name = "colAddTime";
             this.colAddTime.HeaderText = "授权时间";
             this.colAddTime.FillWeight = 140F;
             // 

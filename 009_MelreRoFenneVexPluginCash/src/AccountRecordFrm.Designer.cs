@@ -137,23 +137,30 @@ namespace MelreRo.FenneVex.Plugin.Cash
             this.dgvAccount.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvAccount_CellFormatting);
             this.dgvAccount.DoubleClick += new System.EventHandler(this._dgvAccount_DoubleClick);
             this.colStartTime.DataPropertyName = "StartTime";
+            this.colStartTime.Name = "colStartTime";
             this.colStartTime.HeaderText = "开始时间";
             this.colStartTime.FillWeight = 150F;
             this.colEndTime.DataPropertyName = "EndTime";
+            this.colEndTime.Name = "colEndTime";
             this.colEndTime.HeaderText = "结束时间";
             this.colEndTime.FillWeight = 150F;
             this.colPaidCount.DataPropertyName = "Total_paid_count";
+            this.colPaidCount.Name = "colPaidCount";
             this.colPaidCount.HeaderText = "笔数";
             this.colPayMoney.DataPropertyName = "Total_paymoney";
+            this.colPayMoney.Name = "colPayMoney";
             this.colPayMoney.HeaderText = "交易金额";
             this.colPayMoney.DefaultCellStyle.Format = "F2";
             this.colRefundMoney.DataPropertyName = "Total_refund_money";
+            this.colRefundMoney.Name = "colRefundMoney";
             this.colRefundMoney.HeaderText = "退款金额";
             this.colRefundMoney.DefaultCellStyle.Format = "F2";
             this.colPriPayMoney.DataPropertyName = "Total_pri_paymoney";
+            this.colPriPayMoney.Name = "colPriPayMoney";
             this.colPriPayMoney.HeaderText = "实收金额";
             this.colPriPayMoney.DefaultCellStyle.Format = "F2";
             this.colPrintStatus.DataPropertyName = "PrintStatus";
+            this.colPrintStatus.Name = "colPrintStatus";
             this.colPrintStatus.HeaderText = "打印";
             // 
             // label1, label3, pager
