@@ -242,7 +242,8 @@ namespace MelreRo.FenneVex.Plugin.PrePay
 
             //A-Z
             //0-9
-            if ((e.KeyValue >= 65 && e.KeyValue <= 90) || (e.KeyValue >= 48 && e.KeyValue <= 57) || (e.KeyValue >= 96 && e.KeyValue <= 105))
+            // KeyCode, not KeyValue: under Mono KeyValue keeps the modifier bits (Ctrl + F5 is not 116).
+            if (((int)e.KeyCode >= 65 && (int)e.KeyCode <= 90) || ((int)e.KeyCode >= 48 && (int)e.KeyCode <= 57) || ((int)e.KeyCode >= 96 && (int)e.KeyCode <= 105))
             {
                 if (!string.IsNullOrEmpty(keyValue))
                 {
@@ -250,7 +251,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                 }
             }
             //F1-F12
-            if (e.KeyValue >= 112 && e.KeyValue <= 123)
+            if ((int)e.KeyCode >= 112 && (int)e.KeyCode <= 123)
             {
                 keyValue += e.KeyCode;
             }
