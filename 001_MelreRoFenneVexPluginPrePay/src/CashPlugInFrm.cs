@@ -129,7 +129,10 @@ namespace MelreRo.FenneVex.Plugin.PrePay
         /// </summary>
         private void lblSettings_Click(object sender, EventArgs e)
         {
-            new SettingsFrm(Handle).ShowDialog(this);
+            using (SettingsFrm frm = new SettingsFrm(Handle))
+            {
+                frm.ShowDialog(this);
+            }
         }
 
         private void lblRefresh_Click(object sender, EventArgs e)

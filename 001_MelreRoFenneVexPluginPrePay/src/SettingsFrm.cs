@@ -308,8 +308,8 @@ namespace MelreRo.FenneVex.Plugin.PrePay
         /// </summary>
         private void CloseForm(object sender, EventArgs e)
         {
-            // Disposes the form directly, while Sure closes it through Close.
-            Dispose();
+            // Closes like Sure: a modal dialog disposed in place leaves its owner disabled under Mono.
+            Close();
         }
 
         /// <summary>

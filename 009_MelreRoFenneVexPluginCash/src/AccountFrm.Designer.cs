@@ -14,7 +14,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
 	{
 		private void CloseForm(object sender, EventArgs e)
 		{
-			this.Dispose();
+			// Close, not Dispose: a modal dialog disposed in place leaves its owner disabled under Mono.
+			this.Close();
 		}
 
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -21,9 +21,9 @@ namespace MelreRo.FenneVex.Plugin.Cash.Controls
 
         public AccountPager()
         {
-            Controls.Add(lblNext);
-            Controls.Add(lblPage);
             Controls.Add(lblPre);
+            Controls.Add(lblPage);
+            Controls.Add(lblNext);
             lblPre.Click += (s, e) => Turn(-1);
             lblNext.Click += (s, e) => Turn(1);
             ShowState();
