@@ -10,8 +10,8 @@ using Newtonsoft.Json.Linq;
 namespace MelreRo.FenneVex.Plugin.Cash
 {
     /// <summary>
-    /// 结算记录 (the rest is in AccountFrm.5.cs): the settlements of the cash order record's
-    /// settlement service, a page at a time.
+    /// 结算记录 (the rest is in AccountFrm.5.cs): the settlements kept in the program's Data
+    /// folder, a page at a time.
     /// </summary>
     public partial class AccountRecordFrm : Form
     {
