@@ -17,31 +17,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>Helpers of the cash register's tests (009 and 001): the host's context and modal dialogs.</summary>
     public abstract class CashTestBase : TestBase
     {
-        private readonly DateTime _begun = DateTime.Now;
-
-        /// <summary>
-        /// Like WaitForPrint, read in drawing order (pdftotext -raw): the receipts' Type 3 glyphs
-        /// let the default layout move digits away from their line.
-        /// </summary>
-        protected string WaitForReceipt(string text)
-        {
-            string found = null;
-            WaitUntil(() => (found = new DirectoryInfo(PdfDir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= _begun.AddSeconds(-1))
-                .Select(f => RawText(f.FullName)).FirstOrDefault(t => t.Contains(text))) != null, 30000);
-            return found;
-        }
-
-        private static string RawText(string path)
-        {
-            var info = new System.Diagnostics.ProcessStartInfo("pdftotext", "-raw \"" + path + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, StandardOutputEncoding = System.Text.Encoding.UTF8 };
-            using (var process = System.Diagnostics.Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output;
-            }
-        }
-
         protected class TestAppContext : IAppContext
         {
             private readonly Form _main = new Form();
@@ -119,7 +94,7 @@ namespace MelreRo.FenneVex.Tests
             _form.Show();
             WhenOpen<AccountFrm>(dialog => dialog.Sure(null, EventArgs.Empty));
             Call(_form, "lblAccount_Click", null, EventArgs.Empty);
-            string pdf = WaitForReceipt("109.50");
+            string pdf = WaitForPrint("109.50");
             Assert.Contains("107.50", pdf);
             Assert.Contains("18.00", pdf);
             var saved = JArray.Parse(DataFile("Settlements.json")).Single();
@@ -150,7 +125,7 @@ namespace MelreRo.FenneVex.Tests
             var dialog = new AccountFrm("无", _service, _service) { isLogOutChangeOnline = true, logOutPrewUserName = "cashier01" };
             dialog.Show();
             dialog.AutoSure();
-            Assert.Contains("109.50", WaitForReceipt("cashier01"));
+            Assert.Contains("109.50", WaitForPrint("cashier01"));
             Assert.True(WaitUntil(() => File.Exists(Path.Combine(GlobalCacheService.Instance.StartupPath, "Data", "Settlements.json"))));
         }
 
@@ -203,7 +178,7 @@ namespace MelreRo.FenneVex.Tests
             Assert.Equal(5f, recorded.RefundMoney);
             Assert.Equal(33.5f, recorded.Pri_Paymoney);
             Assert.Equal(2, recorded.Is_Refund);
-            Assert.Contains("33.50", WaitForReceipt(WxOrder));
+            Assert.Contains("33.50", WaitForPrint(WxOrder));
             Assert.Equal(new[] { "refund pos2.wav", "5.wav", "yuan.wav" }, Field<List<string>>(Field<SoundPlay>(detail, "_soundPlay"), "_files"));
         }
 

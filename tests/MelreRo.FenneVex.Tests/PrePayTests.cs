@@ -77,10 +77,10 @@ namespace MelreRo.FenneVex.Tests
             GlobalCacheService.Instance.ProgramConfig.PrePayAccountPrintOrde = true;
             WhenOpen<PrePay.AccountFrm>(dialog => dialog.Sure(null, EventArgs.Empty));
             Call(_form, "lblAccount_Click", null, EventArgs.Empty);
-            string summary = WaitForReceipt("4780.00");
+            string summary = WaitForPrint("4780.00");
             Assert.Contains("1788.00", summary);
             Assert.Contains("290.00", summary);
-            Assert.Contains("20251201090001", WaitForReceipt("20251201090012"));
+            Assert.Contains("20251201090001", WaitForPrint("20251201090012"));
             Assert.Equal(1, (int)JArray.Parse(DataFile("Settlements.json")).Single()["is_pre"]);
         }
 
@@ -91,7 +91,7 @@ namespace MelreRo.FenneVex.Tests
             var dialog = new PrePay.AccountFrm("无", service, service);
             dialog.Show();
             dialog.AutoSure();
-            Assert.NotNull(WaitForReceipt("4780.00"));
+            Assert.NotNull(WaitForPrint("4780.00"));
             Assert.True(WaitUntil(() => File.Exists(Path.Combine(StartupPath, "Data", "Settlements.json"))));
         }
 

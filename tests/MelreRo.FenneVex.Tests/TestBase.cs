@@ -133,7 +133,8 @@ namespace MelreRo.FenneVex.Tests
 
         /// <summary>
         /// Text of the first PDF that CUPS wrote since the test began and that holds the text
-        /// (read with pdftotext); null when none appears in time.
+        /// (read with pdftotext in drawing order: the receipts' Type 3 glyphs let its
+        /// default layout move digits off their line); null when none appears in time.
         /// </summary>
         protected string WaitForPrint(string text, int timeoutMilliseconds = 30000)
         {
@@ -158,7 +159,7 @@ namespace MelreRo.FenneVex.Tests
         {
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false };
+                ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-raw \"" + path + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
                 info.StandardOutputEncoding = System.Text.Encoding.UTF8;
                 using (Process process = Process.Start(info))
                 {
