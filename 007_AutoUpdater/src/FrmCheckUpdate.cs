@@ -75,7 +75,7 @@ namespace AutoUpdater
             btnCancel.MouseDown += Utils.BtnMouseDown;
             btnCancel.MouseUp += Utils.BtnMouseUp;
 
-            btnOk.MouseUp += Utils.BtnMouseUp;
+            btnOk.MouseEnter += Utils.BtnMouseEnter;
             btnOk.MouseLeave += Utils.BtnMouseLeave;
             btnOk.MouseDown += Utils.BtnMouseDown;
             btnOk.MouseUp += Utils.BtnMouseUp;
