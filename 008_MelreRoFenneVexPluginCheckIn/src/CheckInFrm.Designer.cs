@@ -211,7 +211,7 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             // 
             // plMaskContainer
             // 
-            this.plMaskContainer.Controls.Add(this.pnlPersionMaker);
+            this.Controls.Add(this.pnlPersionMaker);
             this.plMaskContainer.Location = new System.Drawing.Point(0, 535);
             this.plMaskContainer.Name = "plMaskContainer";
             this.plMaskContainer.Size = new System.Drawing.Size(688, 518);

@@ -138,7 +138,7 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
                 // A letter or digit less than 35 ms after the previous key counts as scanner
                 // output. Example: a scanner sends "A12345" then Enter; 'A' goes to _firstKey,
                 // "12345" is collected, and Enter yields "A12345".
-                if (intervalTime.Milliseconds < 35)
+                if (intervalTime.TotalMilliseconds < 35)
                 {
                     _isScanningGunAuto = true;
                     _inputScannKeys += e.KeyChar.ToString(CultureInfo.InvariantCulture);
