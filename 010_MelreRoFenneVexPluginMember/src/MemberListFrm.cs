@@ -7,7 +7,6 @@ using MelreRo.FenneVex.Plugin.Member.Common;
 using MelreRo.FenneVex.Plugin.Member.Controls;
 using MelreRo.FenneVex.Resources;
 using MelreRo.FenneVex.PluginApi;
-using Module.MobilePay.Model;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -717,15 +716,14 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.dgvDataList.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             this.dgvDataList.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             this.dgvDataList.CellBorderStyle = DataGridViewCellBorderStyle.None;
-            this.dgvDataList.Columns.Clear();
             this.dgvDataList.Rows.Clear();
+            this.dgvDataList.Columns.Clear();
             List<DataGridViewTextBoxColumn> listColumn = new List<DataGridViewTextBoxColumn>();
             listColumn.Add(new DataGridViewTextBoxColumn
             {
                 Name = "ID",
                 ReadOnly = true,
                 Visible = false,
-                Width = 0
             });
             listColumn.Add(new DataGridViewTextBoxColumn
             {
@@ -1012,6 +1010,10 @@ namespace MelreRo.FenneVex.Plugin.Member
             pnlPersionMaker.Size = new Size(688, 560);
             pnlPersionMaker.Visible = isShow;
             pnlPersionMaker.Dock = DockStyle.Fill;
+            if (isShow)
+            {
+                this.LoadMaskContainer(pnlPersionMaker);
+            }
         }
 
         /// <summary>
