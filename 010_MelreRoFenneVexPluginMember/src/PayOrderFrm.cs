@@ -492,6 +492,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             if (!power)
             {
                 LFMessageBox.Show("提示：您还有未拥有该权限功能！", "提示");
+                SetLockStatus(false);
                 return;
             }
             var allPayAmount = _money + _yuEMoney + _mMoney;

@@ -13,8 +13,8 @@ using Xunit;
 
 namespace MelreRo.FenneVex.Tests
 {
-    /// <summary>010 Member, list and overlays: the member list form as the host opens it, against the back-end stand-in.</summary>
-    public class MemberTests : TestBase
+    /// <summary>010 Member: the member list form as the host opens it, against the back-end stand-in.</summary>
+    public abstract class MemberTestBase : TestBase
     {
         internal class HostContext : IAppContext
         {
@@ -60,6 +60,23 @@ namespace MelreRo.FenneVex.Tests
             return form;
         }
 
+        protected JObject Member(int id)
+        {
+            lock (Server.Sync)
+            {
+                return (JObject)Server.Table("memberAccounts").First(m => (int)m["id"] == id).DeepClone();
+            }
+        }
+
+        protected static T Overlay<T>(MemberListFrm form) where T : Control
+        {
+            return Field<Panel>(form, "plMaskContainer").Controls.OfType<T>().SingleOrDefault();
+        }
+    }
+
+    /// <summary>Member list, detail, registration, records, settings, permission and theme.</summary>
+    public class MemberTests : MemberTestBase
+    {
         /// <summary>Does what reloads the list and waits until the list has been bound.</summary>
         private static void Reload(MemberListFrm form, Action action)
         {
@@ -70,11 +87,6 @@ namespace MelreRo.FenneVex.Tests
         private static List<string> Names(MemberListFrm form)
         {
             return Field<DataGridView>(form, "dgvDataList").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => (string)r.Cells[3].Value).ToList();
-        }
-
-        private static T Overlay<T>(MemberListFrm form) where T : Control
-        {
-            return Field<Panel>(form, "plMaskContainer").Controls.OfType<T>().SingleOrDefault();
         }
 
         private static void ClickCell(MemberListFrm form, string name, int column)
