@@ -28,17 +28,7 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             _scannerService = scannerService;
             lblSearch.Click += lblSearch_Click;
             lblBack.Click += (s, e) => ResultAction?.Invoke();
-            tbCardNum.KeyDown += tb_KeyDown;
-            tbTel.KeyDown += tb_KeyDown;
             lblSearch.BackColor = lblBack.BackColor = ColorService.Instance.NormalColor;
-        }
-
-        private void tb_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Return)
-            {
-                lblSearch_Click(null, null);
-            }
         }
 
         private void lblSearch_Click(object sender, EventArgs e)

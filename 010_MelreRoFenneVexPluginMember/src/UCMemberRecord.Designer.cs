@@ -87,7 +87,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.dgvDataList.ReadOnly = true;
             this.dgvDataList.RowHeadersVisible = false;
             this.dgvDataList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvDataList.Size = new System.Drawing.Size(648, 440);
+            this.dgvDataList.Size = new System.Drawing.Size(648, 360);
             // 
             // colTime
             // 
@@ -147,7 +147,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             // 
             // ucPager
             // 
-            this.ucPager.Location = new System.Drawing.Point(20, 515);
+            this.ucPager.Location = new System.Drawing.Point(20, 432);
             this.ucPager.Name = "ucPager";
             this.ucPager.Size = new System.Drawing.Size(648, 22);
             // 
