@@ -9,4 +9,11 @@ namespace MelreRo.FenneVex.Domain.Model
         public int PageSize { get; set; }
         public int DataCount { get; set; }
     }
+
+    /// <summary>One page of a list as the back-end returns it.</summary>
+    public class PageList<T>
+    {
+        public int Total { get; set; }
+        public System.Collections.Generic.List<T> List { get; set; }
+    }
 }
