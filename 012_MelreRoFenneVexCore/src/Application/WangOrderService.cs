@@ -92,14 +92,9 @@ namespace MelreRo.FenneVex.Application
             {
                 arg.ListOrderRecord = result.Data.List;
                 arg.Total_items = result.Data.Total;
-                arg.TotalPageNum = PageCount(result.Data.Total, pageMaxCount);
+                arg.TotalPageNum = result.Data.PageCount(pageMaxCount);
             }
             return arg;
-        }
-
-        private static int PageCount(int total, int pageSize)
-        {
-            return pageSize > 0 ? (total + pageSize - 1) / pageSize : 0;
         }
 
         /// <summary>The store's latest order numbers, the newest last; null when the call fails.</summary>
@@ -158,7 +153,7 @@ namespace MelreRo.FenneVex.Application
             {
                 arg.ListRefundRecord = result.Data.List;
                 arg.Total_items = result.Data.Total;
-                arg.TotalPageNum = PageCount(result.Data.Total, pageMaxCount);
+                arg.TotalPageNum = result.Data.PageCount(pageMaxCount);
             }
             return arg;
         }

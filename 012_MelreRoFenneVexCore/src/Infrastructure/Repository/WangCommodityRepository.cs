@@ -26,7 +26,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             return _commonResultRepository.Request<WangCommodityVerifyGoodRecord>(ServerUrlConfig.WangCommodityVerifyUrl, parameters, true);
         }
 
-        public ResultModel<WangRecordPage<WangCommodityVerifyGoodRecord>> GetVerifyGoodsRecords(string pid, string storeId, string code, int pageNum, int pageSize)
+        public ResultModel<PageList<WangCommodityVerifyGoodRecord>> GetVerifyGoodsRecords(string pid, string storeId, string code, int pageNum, int pageSize)
         {
             var parameters = _commonResultRepository.GetParameters(GlobalCacheService.Instance.ProgramConfig.Key, GlobalCacheService.Instance.ProgramConfig.SecretKey);
             parameters.Add("pid", pid);
@@ -34,7 +34,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             parameters.Add("ticket_code", code ?? string.Empty);
             parameters.Add("page_no", pageNum.ToString());
             parameters.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangRecordPage<WangCommodityVerifyGoodRecord>>(ServerUrlConfig.WangCommodityRecordsUrl, parameters, false);
+            return _commonResultRepository.Request<PageList<WangCommodityVerifyGoodRecord>>(ServerUrlConfig.WangCommodityRecordsUrl, parameters, false);
         }
     }
 }

@@ -26,14 +26,14 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
         }
 
         /// <summary>Orders, newest first; keyword matches part of the order number or the table.</summary>
-        public ResultModel<WangOrderPage<WangOrderRecord>> GetOrders(string pid, string shop_id, string keyword, string out_trade_no, int pageNum, int pageSize)
+        public ResultModel<PageList<WangOrderRecord>> GetOrders(string pid, string shop_id, string keyword, string out_trade_no, int pageNum, int pageSize)
         {
             var p = Parameters(pid, shop_id);
             p.Add("keyword", keyword ?? string.Empty);
             p.Add("out_trade_no", out_trade_no ?? string.Empty);
             p.Add("page_num", pageNum.ToString());
             p.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangOrderPage<WangOrderRecord>>(ServerUrlConfig.WangOrderListUrl, p, false);
+            return _commonResultRepository.Request<PageList<WangOrderRecord>>(ServerUrlConfig.WangOrderListUrl, p, false);
         }
 
         /// <summary>The store's latest order numbers, oldest first.</summary>
@@ -58,14 +58,14 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             return _commonResultRepository.Request<WangOrderRecord>(ServerUrlConfig.WangOrderStatusUrl, p, true);
         }
 
-        public ResultModel<WangOrderPage<WangDesk>> GetDesks(string pid, string shop_id, string table_num, string table_status, int pageNum, int pageSize)
+        public ResultModel<PageList<WangDesk>> GetDesks(string pid, string shop_id, string table_num, string table_status, int pageNum, int pageSize)
         {
             var p = Parameters(pid, shop_id);
             p.Add("table_num", table_num ?? string.Empty);
             p.Add("table_status", table_status ?? string.Empty);
             p.Add("page_num", pageNum.ToString());
             p.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangOrderPage<WangDesk>>(ServerUrlConfig.WangDeskListUrl, p, false);
+            return _commonResultRepository.Request<PageList<WangDesk>>(ServerUrlConfig.WangDeskListUrl, p, false);
         }
 
         public ResultModel<WangDesk> UpdateDeskStatus(string pid, string shop_id, string table_num, string table_status)
@@ -77,7 +77,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
         }
 
         /// <summary>Refunds, newest first; with detail the refunded dishes come along.</summary>
-        public ResultModel<WangOrderPage<WangOrderRefund>> GetRefunds(string pid, string shop_id, string keyword, string out_trade_no, string out_request_no, bool detail, int pageNum, int pageSize)
+        public ResultModel<PageList<WangOrderRefund>> GetRefunds(string pid, string shop_id, string keyword, string out_trade_no, string out_request_no, bool detail, int pageNum, int pageSize)
         {
             var p = Parameters(pid, shop_id);
             p.Add("keyword", keyword ?? string.Empty);
@@ -86,7 +86,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             p.Add("detail", detail ? "1" : "0");
             p.Add("page_num", pageNum.ToString());
             p.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangOrderPage<WangOrderRefund>>(ServerUrlConfig.WangRefundListUrl, p, false);
+            return _commonResultRepository.Request<PageList<WangOrderRefund>>(ServerUrlConfig.WangRefundListUrl, p, false);
         }
 
         /// <summary>The dishes of an order that can still be refunded, with the quantities left.</summary>

@@ -25,13 +25,13 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             return parameters;
         }
 
-        public ResultModel<WangRecordPage<WangReserveOrderRecord>> GetOrderRecords(string pid, string storeId, string outTradeNo, int pageNum, int pageSize)
+        public ResultModel<PageList<WangReserveOrderRecord>> GetOrderRecords(string pid, string storeId, string outTradeNo, int pageNum, int pageSize)
         {
             var parameters = Parameters(pid, storeId);
             parameters.Add("out_trade_no", outTradeNo ?? string.Empty);
             parameters.Add("page_no", pageNum.ToString());
             parameters.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangRecordPage<WangReserveOrderRecord>>(ServerUrlConfig.WangReserveOrdersUrl, parameters, false);
+            return _commonResultRepository.Request<PageList<WangReserveOrderRecord>>(ServerUrlConfig.WangReserveOrdersUrl, parameters, false);
         }
 
         public ResultModel<WangReserveOrderRecord> GetOrderRecord(string pid, string storeId, string outTradeNo)
@@ -54,12 +54,12 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             return _commonResultRepository.Request<WangReserveOrderRecord>(ServerUrlConfig.WangReserveRefundUrl, parameters, true);
         }
 
-        public ResultModel<WangRecordPage<WangReservePackage>> GetPackages(string pid, string storeId, int pageNum, int pageSize)
+        public ResultModel<PageList<WangReservePackage>> GetPackages(string pid, string storeId, int pageNum, int pageSize)
         {
             var parameters = Parameters(pid, storeId);
             parameters.Add("page_no", pageNum.ToString());
             parameters.Add("page_size", pageSize.ToString());
-            return _commonResultRepository.Request<WangRecordPage<WangReservePackage>>(ServerUrlConfig.WangReservePackagesUrl, parameters, false);
+            return _commonResultRepository.Request<PageList<WangReservePackage>>(ServerUrlConfig.WangReservePackagesUrl, parameters, false);
         }
 
         public ResultModel<WangReservePackage> UpdatePackageStatus(string pid, string storeId, string productId, string status)
