@@ -34,7 +34,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 // For Beauty orders the date filter is hidden and the search button moves 89 px
                 // left, from 581 to 492, into the space the date controls used. Other types
                 // restore that layout.
-                if (_orderType == OnlineOrderTypeEnum.Beauty)
+                if (_orderType == OnlineOrderTypeEnum.OnlineBargain)
                 {
                     this.InvokeAction(() =>
                     {
@@ -406,8 +406,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     }
                     switch (_orderType)
                     {
-                        case OnlineOrderTypeEnum.FoodUncheck:
-                        case OnlineOrderTypeEnum.FoodChecked:
+                        case OnlineOrderTypeEnum.OnlineTakeOut:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -439,7 +438,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Food:
+                        case OnlineOrderTypeEnum.OnlineSeat:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -467,7 +466,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Reservation:
+                        case OnlineOrderTypeEnum.OnlineRetail:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -499,7 +498,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.FoodUnchecked:
+                        case OnlineOrderTypeEnum.OnlineFood:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[13]))
                                 {
@@ -535,7 +534,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Hotel:
+                        case OnlineOrderTypeEnum.OnlineHotel:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[7]))
                                 {
@@ -567,7 +566,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Cook:
+                        case OnlineOrderTypeEnum.OnlineArcade:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -599,7 +598,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Order:
+                        case OnlineOrderTypeEnum.OnlineStorePro:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -623,7 +622,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Beauty:
+                        case OnlineOrderTypeEnum.OnlineBargain:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -658,7 +657,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     temp.Add("查看");
                     temp.Add("更新状态");
                     dgvDataList.Rows.Add(temp.ToArray());
-                    if (_orderType == OnlineOrderTypeEnum.Food)
+                    if (_orderType == OnlineOrderTypeEnum.OnlineSeat)
                     {
                         // For Food rows, temp.Count - 1 is the index of the 更新状态 cell, so only
                         // that cell is left-aligned.

@@ -1,8 +1,6 @@
 using MelreRo.FenneVex.Application;
-using MelreRo.FenneVex.Domain.Dto;
 using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.Domain.Model;
-using MelreRo.FenneVex.Infrastructure.Common;
 using MelreRo.FenneVex.Plugin.OnlineOrder.Common;
 using MelreRo.FenneVex.Plugin.OnlineOrder.Controls;
 using MelreRo.FenneVex.PluginApi;
@@ -63,12 +61,11 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             // whatever width is left on the right.
             switch (_orderType)
             {
-                case OnlineOrderTypeEnum.LUNCH:
-                case OnlineOrderTypeEnum.ONLINEFOODORDERTAKEOUT:
+                case OnlineOrderTypeEnum.OnlineTakeOut:
                     // Dine-in types rename the shared status column; other types keep the plain
                     // label text.
                     allLvHeaderExs[12].Text = "订单状态";
-                    // Lunch and takeout widen the order-time column from 100; the label is
+                    // Takeout widens the order-time column from 100; the label is
                     // recreated on every call, so this never carries over to other types.
                     allLvHeaderExs[11].Width = 100;
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
@@ -85,7 +82,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
 
-                case OnlineOrderTypeEnum.DAIGOU:
+                case OnlineOrderTypeEnum.OnlineRetail:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -97,7 +94,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[5], allLvHeaderExs[4]);
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
-                case OnlineOrderTypeEnum.STOREDDEALPURCHASE:
+                case OnlineOrderTypeEnum.OnlineSeat:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -106,7 +103,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[3], allLvHeaderExs[9]);
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
-                case OnlineOrderTypeEnum.ONLINEFOODORDERNO:
+                case OnlineOrderTypeEnum.OnlineFood:
                     allLvHeaderExs[12].Text = "订单状态";
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
@@ -120,7 +117,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
 
-                case OnlineOrderTypeEnum.ShoppingOrders:
+                case OnlineOrderTypeEnum.OnlineArcade:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -132,7 +129,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[9], allLvHeaderExs[7]);
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
-                case OnlineOrderTypeEnum.ONLINEHotel:
+                case OnlineOrderTypeEnum.OnlineHotel:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -144,7 +141,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[7], allLvHeaderExs[1]);
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
-                case OnlineOrderTypeEnum.GOODSORDER:
+                case OnlineOrderTypeEnum.OnlineStorePro:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -155,7 +152,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     _dicLvHeader.Add(_listKey[9], allLvHeaderExs[7]);
                     _dicLvHeader.Add(_listKey[6], allLvHeaderExs[0]);
                     break;
-                case OnlineOrderTypeEnum.GROUPON:
+                case OnlineOrderTypeEnum.OnlineBargain:
                     allLvHeaderExs[15].Dock = DockStyle.Fill;
                     _dicLvHeader.Add(_listKey[15], allLvHeaderExs[15]);
                     _dicLvHeader.Add(_listKey[14], allLvHeaderExs[14]);
@@ -269,7 +266,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             BaseForm orderDetailFrm = null;
             switch (_orderType)
             {
-                case OnlineOrderTypeEnum.ONLINEFOODORDERNO://堂食预约
+                case OnlineOrderTypeEnum.OnlineFood://堂食预约
                     OnlineOrderDetailFrm frmOrderDetail = new OnlineOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     // Dine-in reports the table number too, so the row's table column can change
                     // after editing.
@@ -284,7 +281,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.ONLINEFOODORDERTAKEOUT://外卖
+                case OnlineOrderTypeEnum.OnlineTakeOut://外卖
                     TakeoutOrderDetailFrm takeOutOrderDetailFrm = new TakeoutOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     // Takeout returns a delivery status alongside the order status, and it goes
                     // into the row's last argument.
@@ -297,7 +294,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.STOREDDEALPURCHASE://餐厅订位
+                case OnlineOrderTypeEnum.OnlineSeat://餐厅订位
                     OnlineBookFrm onlineBookFrm = new OnlineBookFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     onlineBookFrm.ResultAction = (result, status, totalprice, actriPrice) =>
                     {
@@ -307,7 +304,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.DAIGOU://代购
+                case OnlineOrderTypeEnum.OnlineRetail://代购
                     DaigouOrderDetailFrm daigouOrderDetailFrm = new DaigouOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     daigouOrderDetailFrm.ResultAction = (result, status, totalprice, actriPrice) =>
                     {
@@ -317,7 +314,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.ONLINEHotel://订房详情
+                case OnlineOrderTypeEnum.OnlineHotel://订房详情
                     HotelOrderDetailFrm hotelOrderDetailFrm = new HotelOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     hotelOrderDetailFrm.ResultAction = (result, status, totalprice, actriPrice) =>
                     {
@@ -329,7 +326,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.ShoppingOrders://购物订单
+                case OnlineOrderTypeEnum.OnlineArcade://购物订单
                     ShopOrderDetailFrm shopOrderDetailFrm = new ShopOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     shopOrderDetailFrm.ResultAction = (result, status, totalprice, actriPrice) =>
                     {
@@ -340,14 +337,14 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     ShowDetailForm(orderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.GROUPON://团购订单
+                case OnlineOrderTypeEnum.OnlineBargain://团购订单
                     // Group-buy gets no ResultAction, so closing its detail window does not update
                     // the row.
                     GrouponOrderDetailFrm grouponOrderDetailFrm = new GrouponOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     ShowDetailForm(grouponOrderDetailFrm, null);
                     break;
 
-                case OnlineOrderTypeEnum.GOODSORDER://商品订单
+                case OnlineOrderTypeEnum.OnlineStorePro://商品订单
                     StoreShopOrderDetailFrm storeShopOrderDetailFrm = new StoreShopOrderDetailFrm(_appContext, _onlineOrderService, _onlineOrderLocalService, _orderType, orderId);
                     storeShopOrderDetailFrm.ResultAction = (result, status, totalprice, actriPrice) =>
                     {

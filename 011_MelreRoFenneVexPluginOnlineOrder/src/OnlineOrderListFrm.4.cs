@@ -5,7 +5,6 @@ using MelreRo.FenneVex.Domain.Enum;
 using MelreRo.FenneVex.Domain.Helper;
 using MelreRo.FenneVex.Domain.Model;
 using MelreRo.FenneVex.Plugin.OnlineOrder.Controls;
-using MelreRo.FenneVex.Plugin.OnlineOrder.Winfrom;
 using MelreRo.FenneVex.PluginApi;
 using MelreRo.FenneVex.Common;
 using System;
@@ -318,7 +317,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 // play errors are swallowed so a missing sound file never stops the caller.
                 if (_soundPlayer == null)
                 {
-                    var path = string.Format("{0}{1}", Application.StartupPath, @"\Sound\msg.wav");
+                    var path = string.Format("{0}{1}", System.Windows.Forms.Application.StartupPath, @"\Sound\msg.wav");
                     _soundPlayer = new SoundPlayer() { SoundLocation = path };
                     _soundPlayer.Load();
                 }
@@ -335,7 +334,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             {
                 // file is appended directly to the startup path, so it must start with a
                 // backslash, as in "\Sound\msg.wav".
-                var path = string.Format("{0}{1}", Application.StartupPath, file);
+                var path = string.Format("{0}{1}", System.Windows.Forms.Application.StartupPath, file);
                 _soundPlayer = new SoundPlayer() { SoundLocation = path };
                 _soundPlayer.Load();
                 _soundPlayer.Play();
@@ -589,10 +588,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 // 100000 accepts Time 92800 and later.
                                 if (item.Time >= this.ServerTime - 7200 && item.Time != null)
                                 {
-                                    // Order_type is title-cased to match the enum member names; a
-                                    // value that matches no member makes Enum.Parse throw, which
-                                    // the catch below logs, and the rest of that pass is skipped.
-                                    var _OrderTypeEnum = (OnlineOrderTypeEnum)Enum.Parse(typeof(OnlineOrderTypeEnum), ConvertStrTitleCase(item.Order_type));
+                                    // Order_type is the back-end's name of the kind ("food", "groupon", ...).
+                                    var _OrderTypeEnum = OnlineOrderLocalService.TypeOf(item.Order_type);
                                     var _resultOrderInfo = _onlineOrderService.GetOrderDetail(_OrderTypeEnum, item.OrderId);
                                     if (_resultOrderInfo.Result == ResultCode.Success)
                                     {

@@ -5,6 +5,20 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
     partial class OnlineOrderListFrm
     {
         private static object _isLock = new object();
+
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
       
         #region Windows Form Designer generated code
         #region _initializeComponent
@@ -153,6 +167,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblLast.Size = new System.Drawing.Size(32, 17);
            lblLast.TabIndex = 39;
            lblLast.Tag = "4";
+           lblLast.Click += new System.EventHandler(lblPageNumClick);
            lblLast.Text = "尾页";
            // 
            // lblNext
@@ -165,6 +180,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNext.Size = new System.Drawing.Size(12, 17);
            lblNext.TabIndex = 40;
            lblNext.Tag = "3";
+           lblNext.Click += new System.EventHandler(lblPageNumClick);
            lblNext.Text = " ";
            // 
            // lblNum5
@@ -178,6 +194,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNum5.Size = new System.Drawing.Size(15, 17);
            lblNum5.TabIndex = 41;
            lblNum5.Tag = "5";
+           lblNum5.Click += new System.EventHandler(lblNumClick);
            lblNum5.Text = "5";
            // 
            // lblNum4
@@ -191,6 +208,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNum4.Size = new System.Drawing.Size(15, 17);
            lblNum4.TabIndex = 42;
            lblNum4.Tag = "4";
+           lblNum4.Click += new System.EventHandler(lblNumClick);
            lblNum4.Text = "4";
            // 
            // lblNum3
@@ -204,6 +222,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNum3.Size = new System.Drawing.Size(15, 17);
            lblNum3.TabIndex = 43;
            lblNum3.Tag = "3";
+           lblNum3.Click += new System.EventHandler(lblNumClick);
            lblNum3.Text = "3";
            // 
            // lblNum2
@@ -217,6 +236,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNum2.Size = new System.Drawing.Size(15, 17);
            lblNum2.TabIndex = 44;
            lblNum2.Tag = "2";
+           lblNum2.Click += new System.EventHandler(lblNumClick);
            lblNum2.Text = "2";
            // 
            // lblNum1
@@ -230,6 +250,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNum1.Size = new System.Drawing.Size(15, 17);
            lblNum1.TabIndex = 45;
            lblNum1.Tag = "1";
+           lblNum1.Click += new System.EventHandler(lblNumClick);
            lblNum1.Text = "1";
            // 
            // lblPre
@@ -242,6 +263,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblPre.Size = new System.Drawing.Size(12, 17);
            lblPre.TabIndex = 46;
            lblPre.Tag = "2";
+           lblPre.Click += new System.EventHandler(lblPageNumClick);
            lblPre.Text = " ";
            // 
            // lblFirst
@@ -254,6 +276,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblFirst.Size = new System.Drawing.Size(32, 17);
            lblFirst.TabIndex = 47;
            lblFirst.Tag = "1";
+           lblFirst.Click += new System.EventHandler(lblPageNumClick);
            lblFirst.Text = "首页";
            // 
            // label54
@@ -314,6 +337,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblSetting.Size = new System.Drawing.Size(109, 30);
            lblSetting.TabIndex = 41;
            lblSetting.Text = "订单参数设置";
+           lblSetting.Click += new System.EventHandler(lblSetting_Click);
            // 
            // cmsRightCatalog
            // 
@@ -346,6 +370,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblUpdateOrder.Size = new System.Drawing.Size(80, 23);
            lblUpdateOrder.TabIndex = 43;
            lblUpdateOrder.Tag = "update";
+           lblUpdateOrder.Click += new System.EventHandler(lblUpdateOrder_Click);
            lblUpdateOrder.Text = "     更新订单";
            lblUpdateOrder.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
            // 
@@ -375,6 +400,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNavLeft.Location = new System.Drawing.Point(21, 67);
            lblNavLeft.Name = "lblNavLeft";
            lblNavLeft.Size = new System.Drawing.Size(13, 34);
+           lblNavLeft.Click += new System.EventHandler(lblNavLeft_Click);
+           lblNavLeft.MouseEnter += new System.EventHandler(lblNavLeft_MouseEnter);
+           lblNavLeft.MouseLeave += new System.EventHandler(lblNavLeft_MouseLeave);
            lblNavLeft.TabIndex = 46;
            lblNavLeft.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
            // 
@@ -384,6 +412,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
            lblNavRight.Location = new System.Drawing.Point(658, 67);
            lblNavRight.Name = "lblNavRight";
            lblNavRight.Size = new System.Drawing.Size(13, 34);
+           lblNavRight.Click += new System.EventHandler(lblNavRight_Click);
+           lblNavRight.MouseEnter += new System.EventHandler(lblNavRight_MouseEnter);
+           lblNavRight.MouseLeave += new System.EventHandler(lblNavRight_MouseLeave);
            lblNavRight.TabIndex = 46;
            lblNavRight.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
            // 
@@ -574,7 +605,13 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
           dgvDataList.ScrollBars = System.Windows.Forms.ScrollBars.None;
           dgvDataList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
           dgvDataList.Size = new System.Drawing.Size(654, 339);
-          dgvDataList.TabIndex = 40;           
+          dgvDataList.TabIndex = 40;
+          dgvDataList.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(dgvDataList_CellClick);
+          dgvDataList.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(dgvDataList_CellMouseEnter);
+          dgvDataList.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvDataList_CellMouseLeave);
+          dgvDataList.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(dgvDataList_RowPrePaint);
+          dgvDataList.SelectionChanged += new System.EventHandler(dgvDataList_SelectionChanged);
+          dgvDataList.MouseClick += new System.Windows.Forms.MouseEventHandler(dgvDataList_MouseClick);           
           // 
           // OnlineOrderListFrm
           // 
@@ -604,6 +641,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
           Opacity = 0.5;
           StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
           Text = "PrintAssistantFrm";
+          Load += new System.EventHandler(PrintAssistantFrm_Load);
           pnlContainer.ResumeLayout(false);
           pnlPage.ResumeLayout(false);
           panel6.ResumeLayout(false);
@@ -622,5 +660,51 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         #endregion
 
         #endregion
+    
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Panel pnlContainer;
+        private System.Windows.Forms.Label lblMaskLayer;
+        private System.Windows.Forms.Panel pnlPage;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.FlowLayoutPanel flowContainerNumber;
+        private System.Windows.Forms.Label lblLast;
+        private System.Windows.Forms.Label lblNext;
+        private System.Windows.Forms.Label lblNum5;
+        private System.Windows.Forms.Label lblNum4;
+        private System.Windows.Forms.Label lblNum3;
+        private System.Windows.Forms.Label lblNum2;
+        private System.Windows.Forms.Label lblNum1;
+        private System.Windows.Forms.Label lblPre;
+        private System.Windows.Forms.Label lblFirst;
+        private System.Windows.Forms.Label label54;
+        private System.Windows.Forms.Label lblPageTotalCount;
+        private System.Windows.Forms.Label label56;
+        private System.Windows.Forms.Panel pnlHeader;
+        private System.Windows.Forms.Label lblSplit;
+        private System.Windows.Forms.Label lblSetting;
+        private System.Windows.Forms.ContextMenuStrip cmsRightCatalog;
+        private System.Windows.Forms.ToolStripMenuItem tsmiDetail;
+        private System.Windows.Forms.ToolStripMenuItem tsmiUpdateStatus;
+        private System.Windows.Forms.Label lblUpdateOrder;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label lblTitle;
+        private System.Windows.Forms.Label lblNavLeft;
+        private System.Windows.Forms.Label lblNavRight;
+        private System.Windows.Forms.Label lblGrouponOrderTip;
+        private System.Windows.Forms.Panel pnlNav;
+        private System.Windows.Forms.Panel pnlPersionMaker;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Panel panelSearchContainer;
+        private System.Windows.Forms.Button btnQuick;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.ComboBox cmbOrderStatus;
+        private System.Windows.Forms.Label lblOrderStatus;
+        private System.Windows.Forms.ComboBox cmbPayStatus;
+        private System.Windows.Forms.Label lblPayStatus;
+        private System.Windows.Forms.TextBox txtSearchContent;
+        private System.Windows.Forms.Button btnCatchNewOrder;
+        private System.Windows.Forms.Label lblSeachData;
+        private System.Windows.Forms.DateTimePicker dtpSeachData;
+        private DataGridViewEx dgvDataList;
     }
 }

@@ -787,9 +787,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     {
                         //订单提示播报
                         int playTimeInterval = GlobalCacheService.Instance.OnlineOrderPrintConfig.PlayTimeInterval;
-                        // TimeSpan.Minutes is only the minutes part of the interval, from 0 to 59,
-                        // not the total. For example, 1 h 5 min elapsed reads as 5.
-                        if ((DateTime.Now - this._playTime).Minutes >= playTimeInterval)
+                        if ((DateTime.Now - this._playTime).TotalMinutes >= playTimeInterval)
                         {
                             // The timer is reset before the check, so the next announcement waits
                             // a full interval from now.
@@ -878,44 +876,44 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             int SelfCount = 0;
             int DefCount = 0;
             int GroupCount = 0;
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Hank))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineFood))
             {
-                HankCount = dicOnlineItem[OnlineOrderTypeEnum.Hank];
+                HankCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineFood];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Kitch))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineTakeOut))
             {
-                KitchCount = dicOnlineItem[OnlineOrderTypeEnum.Kitch];
+                KitchCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineTakeOut];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Hourse))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineSeat))
             {
-                HourseCount = dicOnlineItem[OnlineOrderTypeEnum.Hourse];
+                HourseCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineSeat];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Scan))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineRetail))
             {
-                ScanCount = dicOnlineItem[OnlineOrderTypeEnum.Scan];
+                ScanCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineRetail];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Indian))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineHotel))
             {
-                IndianCount = dicOnlineItem[OnlineOrderTypeEnum.Indian];
+                IndianCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineHotel];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Self))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineArcade))
             {
-                SelfCount = dicOnlineItem[OnlineOrderTypeEnum.Self];
+                SelfCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineArcade];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Group))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineStorePro))
             {
-                GroupCount = dicOnlineItem[OnlineOrderTypeEnum.Group];
+                GroupCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineStorePro];
             }
 
-            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.Def))
+            if (dicOnlineItem.ContainsKey(OnlineOrderTypeEnum.OnlineBargain))
             {
-                DefCount = dicOnlineItem[OnlineOrderTypeEnum.Def];
+                DefCount = dicOnlineItem[OnlineOrderTypeEnum.OnlineBargain];
             }
             // The argument order puts Group before Def, matching the order of ShowNewOrderNum's
             // parameters.

@@ -15,5 +15,9 @@ namespace MelreRo.FenneVex.Domain.Config
         public string OrderTypeJson { get; set; }
         public bool IsOpenCallOrder { get; set; }
         public bool IsOpenCustemerAudio { get; set; }
+        /// <summary>Printers of the customer, kitchen and merchant copies; an empty name skips that copy.</summary>
+        public string CustomerPrintName { get; set; }
+        public string KitchenerPrintName { get; set; }
+        public string ShoperPrintName { get; set; }
     }
 }

@@ -1,0 +1,35 @@
+using System;
+using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.Domain.Enum;
+using MelreRo.FenneVex.Domain.Model;
+using MelreRo.FenneVex.PluginApi;
+
+namespace MelreRo.FenneVex.Plugin.OnlineOrder
+{
+    /// <summary>
+    /// 酒店订单：确认、取消、入住、离店。
+    /// </summary>
+    public class HotelOrderDetailFrm : OrderDetailFrm
+    {
+        /// <summary>(result, status, total price, actual price)</summary>
+        public Action<bool, int, decimal?, decimal?> ResultAction { get; set; }
+
+        public HotelOrderDetailFrm(IAppContext appContext, OnlineOrderService onlineOrderService, OnlineOrderLocalService onlineOrderLocalService, OnlineOrderTypeEnum orderType, string orderId)
+            : base(appContext, onlineOrderService, onlineOrderLocalService, orderType, orderId)
+        {
+            lblTitle.Text = "酒店订单详情";
+            AddAction("确认订单", "confirm");
+            AddAction("取消订单", "cancel");
+            AddAction("入住", "checkin");
+            AddAction("离店", "leave");
+        }
+
+        protected override void OnOrderChanged(OnlineOrderItem order)
+        {
+            if (ResultAction != null)
+            {
+                ResultAction(true, order.Din_Status, order.TotalPrice, order.ActualPrice);
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.Domain.Enum;
+using MelreRo.FenneVex.Domain.Model;
+using MelreRo.FenneVex.PluginApi;
+
+namespace MelreRo.FenneVex.Plugin.OnlineOrder
+{
+    /// <summary>
+    /// 外卖订单：确认、取消、配送、结账。
+    /// </summary>
+    public class TakeoutOrderDetailFrm : OrderDetailFrm
+    {
+        public delegate void RefreshParentFormListData(string rid);
+
+        /// <summary>Asks the list to read the order's row again from the back-end (raised on closing after a change).</summary>
+        public event RefreshParentFormListData refresh;
+
+        /// <summary>(result, status, sent status, total price, actual price)</summary>
+        public Action<bool, int, int, decimal?, decimal?> ResultAction { get; set; }
+
+        private bool _changed;
+
+        public TakeoutOrderDetailFrm(IAppContext appContext, OnlineOrderService onlineOrderService, OnlineOrderLocalService onlineOrderLocalService, OnlineOrderTypeEnum orderType, string orderId)
+            : base(appContext, onlineOrderService, onlineOrderLocalService, orderType, orderId)
+        {
+            lblTitle.Text = "外卖订单详情";
+            AddAction("确认订单", "confirm");
+            AddAction("取消订单", "cancel");
+            AddAction("配送", "ship");
+            AddAction("结账", "checkout");
+            FormClosed += (s, e) =>
+            {
+                if (_changed && refresh != null)
+                {
+                    refresh(_orderId);
+                }
+            };
+        }
+
+        protected override void OnOrderChanged(OnlineOrderItem order)
+        {
+            if (ResultAction != null)
+            {
+                ResultAction(true, order.Din_Status, order.Sent, order.TotalPrice, order.ActualPrice);
+            }
+            _changed = true;
+        }
+    }
+}
