@@ -56,18 +56,29 @@ namespace MelreRo.FenneVex.Common.PrintHelper
                 using (Bitmap bmp = new Bitmap(1, 1))
                 using (Graphics g = Graphics.FromImage(bmp))
                 {
-                    g.PageUnit = GraphicsUnit.Display;
+                    UseHundredthsOfAnInch(g);
                     height = Draw(g, contents, false) + Margin * 2;
                 }
                 document.DefaultPageSettings.PaperSize = new PaperSize("Receipt", _width, Math.Max(height, 100));
                 document.DefaultPageSettings.Margins = new Margins(0, 0, 0, 0);
                 document.PrintPage += (sender, e) =>
                 {
+                    UseHundredthsOfAnInch(e.Graphics);
                     Draw(e.Graphics, contents, true);
                     e.HasMorePages = false;
                 };
                 document.Print();
             }
+        }
+
+        /// <summary>
+        /// World units of 1/100 inch, like the paper size. (A printer's Display unit is 1/100 inch
+        /// on Windows but 1/72 inch under Mono, which made the content overrun the page.)
+        /// </summary>
+        private static void UseHundredthsOfAnInch(Graphics g)
+        {
+            g.PageUnit = GraphicsUnit.Point;
+            g.ScaleTransform(0.72f, 0.72f);
         }
 
         /// <summary>Lays the content out top to bottom and returns its height.</summary>
@@ -89,7 +100,8 @@ namespace MelreRo.FenneVex.Common.PrintHelper
                 SizeF size = g.MeasureString(text, font, (int)width);
                 if (paint)
                 {
-                    g.DrawString(text, font, brush, new RectangleF(Margin, y, width, size.Height + 1));
+                    // NoClip: under Mono a clipped layout rectangle hides every line after the second.
+                    g.DrawString(text, font, brush, new RectangleF(Margin, y, width, size.Height + 1), new StringFormat(StringFormatFlags.NoClip));
                 }
                 y += size.Height;
             }
