@@ -270,6 +270,12 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         private void dgvDataList_SelectionChanged(object sender, EventArgs e)
         {
             //确保SelectionMode=CellSelect模式下,点击'更新状态'或者'查看'的时候,字体依然高亮显示  
+            // Clearing the columns for a rebind raises this with the rows still there and no
+            // columns left; there is nothing to colour then.
+            if (dgvDataList.CurrentRow == null || dgvDataList.ColumnCount < 2)
+            {
+                return;
+            }
             int rIndex = dgvDataList.CurrentRow.Index;//所在行的索引号  
             // This relies on 更新状态 being the last column and 查看 the second-to-last, as
             // BindCtrSource adds them.

@@ -322,10 +322,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Assist
         {
             try
             {
-                // A fresh object is built rather than editing the cached one. Every field is taken
-                // from the current boxes, and any SeparateConfig field not set here keeps its
-                // default.
-                SeparateConfig config = new SeparateConfig();
+                // The cached object is edited, so the customer and merchant copies' settings in the
+                // same file stay as they are.
+                SeparateConfig config = GlobalCacheService.Instance.SeparatePrintConfigInfo;
                 // The food and delivery save buttons both land here. Either one saves the ticks of
                 // both tabs together.
                 config.ccbOFoodRemark = ccbFoodRemark.Checked;
