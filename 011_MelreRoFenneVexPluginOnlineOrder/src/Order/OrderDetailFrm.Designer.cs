@@ -70,6 +70,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             this.txtDetail.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtDetail.Size = new System.Drawing.Size(390, 330);
             this.txtDetail.TabIndex = 1;
+            this.txtDetail.TabStop = false;
             // 
             // flpActions
             // 

@@ -24,6 +24,9 @@ namespace MelreRo.FenneVex.Application
         private static readonly string[] PayStatusNames = { "未付款", "已付款", "已退款" };
         private static readonly string[] SentStatusNames = { "未发货", "已发货" };
 
+        /// <summary>The list's print loops run side by side; Mono's printing is not thread-safe.</summary>
+        private static readonly object PrintLock = new object();
+
         private readonly OnlineOrderRepository _onlineOrderRepository;
         private readonly OnlineOrderLocalService _onlineOrderLocalService;
 
@@ -185,9 +188,12 @@ namespace MelreRo.FenneVex.Application
             }
             try
             {
-                foreach (var copy in copies)
+                lock (PrintLock)
                 {
-                    new PrintUtil(252).Print(copy.Printer, VoucherContent(order, orderType, copy.Name, copy.Prefix).ToArray());
+                    foreach (var copy in copies)
+                    {
+                        new PrintUtil(252).Print(copy.Printer, VoucherContent(order, orderType, copy.Name, copy.Prefix).ToArray());
+                    }
                 }
                 return ResultModel<string>.Success(order.OrderId);
             }
