@@ -40,7 +40,10 @@ namespace MelreRo.FenneVex.Tests
                 Assert.Equal(1, (int)Order(kind.Id)[kind.Field]);
                 Assert.True(kind.Row == null || RowText(form, kind.Id).Contains(kind.Row), kind.Tab + ": " + RowText(form, kind.Id));
                 detail.Close();
+                // Dine-in and take-out forms have the list read the row again on closing.
+                Assert.True(WaitUntil(() => !Field<Label>(form, "lblMaskLayer").Visible));
             }
+            Assert.Empty(Boxes);
         }
 
         [Fact]

@@ -23,6 +23,29 @@ namespace MelreRo.FenneVex.Tests
             public IntPtr MainHandle { get { return _main.Handle; } }
         }
 
+        /// <summary>Texts of plain MessageBoxes (the list's status refresh shows its errors in one), closed at once.</summary>
+        protected readonly List<string> Boxes = new List<string>();
+        private readonly Timer _boxTimer = new Timer { Interval = 100 };
+
+        protected OnlineOrderTestBase()
+        {
+            _boxTimer.Tick += (s, e) =>
+            {
+                foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    Boxes.Add(TextOf(box));
+                    box.Close();
+                }
+            };
+            _boxTimer.Start();
+        }
+
+        public override void Dispose()
+        {
+            _boxTimer.Dispose();
+            base.Dispose();
+        }
+
         protected BaseForm Open()
         {
             BaseForm form = new OnlineOrderPlugIn { AppContext = new TestAppContext() }.CreatePlugInForm();
