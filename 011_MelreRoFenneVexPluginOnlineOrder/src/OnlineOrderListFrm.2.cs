@@ -31,7 +31,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 string currentDate = this.dtpSeachData.Value.ToString("yyyy-MM-dd");
                 var rspModel = this._onlineOrderLocalService.GetClientOrderList(_orderType, this._page, currentDate);
 
-                // For Beauty orders the date filter is hidden and the search button moves 89 px
+                // For group-buy orders the date filter is hidden and the search button moves 89 px
                 // left, from 581 to 492, into the space the date controls used. Other types
                 // restore that layout.
                 if (_orderType == OnlineOrderTypeEnum.OnlineBargain)
@@ -665,7 +665,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     dgvDataList.Rows.Add(temp.ToArray());
                     if (_orderType == OnlineOrderTypeEnum.OnlineSeat)
                     {
-                        // For Food rows, temp.Count - 1 is the index of the 更新状态 cell, so only
+                        // For seat booking rows, temp.Count - 1 is the index of the 更新状态 cell, so only
                         // that cell is left-aligned.
                         dgvDataList.Rows[dgvDataList.Rows.Count - 1].Cells[temp.Count - 1].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
                     }/*上方列表中的最后一列是更新状态*/
