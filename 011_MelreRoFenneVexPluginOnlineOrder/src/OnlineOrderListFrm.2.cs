@@ -31,10 +31,10 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 string currentDate = this.dtpSeachData.Value.ToString("yyyy-MM-dd");
                 var rspModel = this._onlineOrderLocalService.GetClientOrderList(_orderType, this._page, currentDate);
 
-                // For Beauty orders the date filter is hidden and the search button moves 89 px
+                // For group-buy orders the date filter is hidden and the search button moves 89 px
                 // left, from 581 to 492, into the space the date controls used. Other types
                 // restore that layout.
-                if (_orderType == OnlineOrderTypeEnum.Beauty)
+                if (_orderType == OnlineOrderTypeEnum.OnlineBargain)
                 {
                     this.InvokeAction(() =>
                     {
@@ -270,6 +270,12 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         private void dgvDataList_SelectionChanged(object sender, EventArgs e)
         {
             //确保SelectionMode=CellSelect模式下,点击'更新状态'或者'查看'的时候,字体依然高亮显示  
+            // Clearing the columns for a rebind raises this with the rows still there and no
+            // columns left; there is nothing to colour then.
+            if (dgvDataList.CurrentRow == null || dgvDataList.ColumnCount < 2)
+            {
+                return;
+            }
             int rIndex = dgvDataList.CurrentRow.Index;//所在行的索引号  
             // This relies on 更新状态 being the last column and 查看 the second-to-last, as
             // BindCtrSource adds them.
@@ -406,8 +412,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     }
                     switch (_orderType)
                     {
-                        case OnlineOrderTypeEnum.FoodUncheck:
-                        case OnlineOrderTypeEnum.FoodChecked:
+                        case OnlineOrderTypeEnum.OnlineTakeOut:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -439,7 +444,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Food:
+                        case OnlineOrderTypeEnum.OnlineSeat:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -467,7 +472,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Reservation:
+                        case OnlineOrderTypeEnum.OnlineRetail:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[5]))
                                 {
@@ -499,7 +504,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.FoodUnchecked:
+                        case OnlineOrderTypeEnum.OnlineFood:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[13]))
                                 {
@@ -535,7 +540,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Hotel:
+                        case OnlineOrderTypeEnum.OnlineHotel:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[7]))
                                 {
@@ -567,7 +572,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Cook:
+                        case OnlineOrderTypeEnum.OnlineArcade:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -599,7 +604,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Order:
+                        case OnlineOrderTypeEnum.OnlineStorePro:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -623,7 +628,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                             }
                             break;
-                        case OnlineOrderTypeEnum.Beauty:
+                        case OnlineOrderTypeEnum.OnlineBargain:
                             {
                                 if (_dicLvHeader.ContainsKey(_listKey[9]))
                                 {
@@ -658,9 +663,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     temp.Add("查看");
                     temp.Add("更新状态");
                     dgvDataList.Rows.Add(temp.ToArray());
-                    if (_orderType == OnlineOrderTypeEnum.Food)
+                    if (_orderType == OnlineOrderTypeEnum.OnlineSeat)
                     {
-                        // For Food rows, temp.Count - 1 is the index of the 更新状态 cell, so only
+                        // For seat booking rows, temp.Count - 1 is the index of the 更新状态 cell, so only
                         // that cell is left-aligned.
                         dgvDataList.Rows[dgvDataList.Rows.Count - 1].Cells[temp.Count - 1].Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
                     }/*上方列表中的最后一列是更新状态*/
