@@ -17,12 +17,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>Helpers of the cash register's tests (009 and 001): the host's context and modal dialogs.</summary>
     public abstract class CashTestBase : TestBase
     {
-        protected class TestAppContext : IAppContext
-        {
-            private readonly Form _main = new Form();
-            public IntPtr MainHandle { get { return _main.Handle; } }
-        }
-
         /// <summary>Runs the action on each dialog of the type once it shows (and closes it after 45 s if it is still open).</summary>
         protected void WhenOpen<T>(Action<T> action) where T : Form
         {

@@ -17,15 +17,9 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>008 CheckIn: the check-in form as the host opens it, against the back-end stand-in.</summary>
     public class CheckInTests : TestBase
     {
-        private class HostContext : IAppContext
-        {
-            private readonly Form _host = new Form();
-            public IntPtr MainHandle { get { return _host.Handle; } }
-        }
-
         private static CheckInFrm Open()
         {
-            var form = (CheckInFrm)new CheckInPlugIn { AppContext = new HostContext() }.CreatePlugInForm();
+            var form = (CheckInFrm)new CheckInPlugIn { AppContext = new TestAppContext() }.CreatePlugInForm();
             form.Show();
             WaitUntil(() => form.Visible);
             return form;

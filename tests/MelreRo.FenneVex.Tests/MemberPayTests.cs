@@ -19,7 +19,7 @@ namespace MelreRo.FenneVex.Tests
         {
             var service = Field<IMemberService>(list, "_memberService");
             var order = new TempPayOrder { PayOrderAmount = amount, DiscAmount = amount, OtherAmount = amount };
-            var form = new PayOrderFrm(new HostContext(), service, service.GetMemberDetail("", memberId).Data, order);
+            var form = new PayOrderFrm(new TestAppContext(), service, service.GetMemberDetail("", memberId).Data, order);
             form.Show();
             return form;
         }

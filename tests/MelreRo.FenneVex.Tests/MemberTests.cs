@@ -16,12 +16,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>010 Member: the member list form as the host opens it, against the back-end stand-in.</summary>
     public abstract class MemberTestBase : TestBase
     {
-        internal class HostContext : IAppContext
-        {
-            private readonly Form _host = new Form();
-            public IntPtr MainHandle { get { return _host.Handle; } }
-        }
-
         private readonly List<Timer> _timers = new List<Timer>();
 
         public override void Dispose()
@@ -54,7 +48,7 @@ namespace MelreRo.FenneVex.Tests
 
         protected static MemberListFrm Open()
         {
-            var form = (MemberListFrm)new MemberPlugIn { AppContext = new HostContext() }.CreatePlugInForm();
+            var form = (MemberListFrm)new MemberPlugIn { AppContext = new TestAppContext() }.CreatePlugInForm();
             form.Show();
             WaitUntil(() => !Field<Label>(form, "lblMaskLayer").Visible && Field<List<Label>>(form, "_listCardTypeLabel").Count > 0);
             return form;
@@ -180,7 +174,7 @@ namespace MelreRo.FenneVex.Tests
         public void WithoutRight8TheNoticeCoversTheList()
         {
             GlobalCacheService.Instance.Session = new Session { Id = 5, Job = 3, rule_id = "9,11" };
-            var form = (MemberListFrm)new MemberPlugIn { AppContext = new HostContext() }.CreatePlugInForm();
+            var form = (MemberListFrm)new MemberPlugIn { AppContext = new TestAppContext() }.CreatePlugInForm();
             form.Show();
             var notice = Field<Panel>(form, "pnlPersionMaker");
             Assert.True(WaitUntil(() => notice.Visible));

@@ -17,12 +17,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>011 OnlineOrder through its plug-in: the list form and the back-end's online orders.</summary>
     public abstract class OnlineOrderTestBase : TestBase
     {
-        private class TestAppContext : IAppContext
-        {
-            private readonly Form _main = new Form();
-            public IntPtr MainHandle { get { return _main.Handle; } }
-        }
-
         /// <summary>Texts of plain MessageBoxes (the list's status refresh shows its errors in one), closed at once.</summary>
         protected readonly List<string> Boxes = new List<string>();
         private readonly Timer _boxTimer = new Timer { Interval = 100 };

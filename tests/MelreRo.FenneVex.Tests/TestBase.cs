@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.PluginApi;
 using MelreRo.FenneVex.Resources;
 using Xunit;
 
@@ -55,6 +56,26 @@ namespace MelreRo.FenneVex.Tests
                 form.Dispose();
             }
             Server.Stop();
+        }
+
+        /// <summary>The host's part for a plug-in: its main window's handle (a hidden form's).</summary>
+        protected class TestAppContext : IAppContext
+        {
+            private readonly Form _main;
+
+            public TestAppContext() : this(new Form())
+            {
+            }
+
+            public TestAppContext(Form main)
+            {
+                _main = main;
+            }
+
+            public IntPtr MainHandle
+            {
+                get { return _main.Handle; }
+            }
         }
 
         /// <summary>Texts of the message boxes answered by AnswerMessageBoxes, in order.</summary>

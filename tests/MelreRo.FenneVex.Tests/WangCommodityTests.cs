@@ -14,12 +14,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>002 WangCommodity: voucher redemption, history, reprint, settings, theme.</summary>
     public class WangCommodityTests : TestBase
     {
-        private class TestAppContext : IAppContext
-        {
-            private readonly Form _main = new Form();
-            public IntPtr MainHandle { get { return _main.Handle; } }
-        }
-
         private readonly BaseForm _form;
 
         public WangCommodityTests()

@@ -21,13 +21,6 @@ namespace MelreRo.FenneVex.Tests
         private readonly Form _host = new Form();
         private WangOrderForm _form;
 
-        private class TestAppContext : IAppContext
-        {
-            private readonly Form _main;
-            public TestAppContext(Form main) { _main = main; }
-            public IntPtr MainHandle { get { return _main.Handle; } }
-        }
-
         /// <summary>The plug-in's form, shown, with the PID and store set as SettingFrm saves them.</summary>
         private WangOrderForm OpenForm(string shopId = ShopId, bool monitor = false)
         {

@@ -15,12 +15,6 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>005 WangReserve: reservations, refund, monitor, packages, settings, LFMessageBox, theme.</summary>
     public class WangReserveTests : TestBase
     {
-        private class TestAppContext : IAppContext
-        {
-            private readonly Form _main = new Form();
-            public IntPtr MainHandle { get { return _main.Handle; } }
-        }
-
         private readonly BaseForm _form;
         private readonly DataGridView _orders;
 
