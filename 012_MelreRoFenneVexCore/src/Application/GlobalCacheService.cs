@@ -122,13 +122,10 @@ namespace MelreRo.FenneVex.Application
             {
                 lock (_fileLock)
                 {
-                    if (File.Exists(path))
+                    T config = ReadJson<T>(path);
+                    if (config != null)
                     {
-                        T config = JsonConvert.DeserializeObject<T>(File.ReadAllText(path, Encoding.UTF8));
-                        if (config != null)
-                        {
-                            return config;
-                        }
+                        return config;
                     }
                 }
             }
@@ -145,12 +142,23 @@ namespace MelreRo.FenneVex.Application
             {
                 return;
             }
-            string path = ConfigPath(typeof(T).Name);
             lock (_fileLock)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllText(path, JsonConvert.SerializeObject(config, Formatting.Indented), Encoding.UTF8);
+                WriteJson(ConfigPath(typeof(T).Name), config);
             }
+        }
+
+        /// <summary>The JSON file read as T; default(T) when the file is missing, a throw when it is not JSON.</summary>
+        internal static T ReadJson<T>(string path)
+        {
+            return File.Exists(path) ? JsonConvert.DeserializeObject<T>(File.ReadAllText(path, Encoding.UTF8)) : default(T);
+        }
+
+        /// <summary>Writes the value as indented JSON, creating the folder.</summary>
+        internal static void WriteJson(string path, object value)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, JsonConvert.SerializeObject(value, Formatting.Indented), Encoding.UTF8);
         }
     }
 }

@@ -27,9 +27,10 @@ namespace MelreRo.FenneVex.Application
         {
             try
             {
-                if (File.Exists(FilePath))
+                List<OnlineOrderItem> orders = GlobalCacheService.ReadJson<List<OnlineOrderItem>>(FilePath);
+                if (orders != null)
                 {
-                    return JsonConvert.DeserializeObject<List<OnlineOrderItem>>(File.ReadAllText(FilePath, Encoding.UTF8)) ?? new List<OnlineOrderItem>();
+                    return orders;
                 }
             }
             catch (Exception ex)
@@ -41,8 +42,7 @@ namespace MelreRo.FenneVex.Application
 
         private void Save(List<OnlineOrderItem> orders)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-            File.WriteAllText(FilePath, JsonConvert.SerializeObject(orders, Formatting.Indented), Encoding.UTF8);
+            GlobalCacheService.WriteJson(FilePath, orders);
         }
 
         /// <summary>The back-end's name of an order kind ("food", "waimai", ...).</summary>

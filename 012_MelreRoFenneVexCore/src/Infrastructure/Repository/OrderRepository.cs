@@ -48,11 +48,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             string path = GlobalCacheService.Instance.DataPath(name);
             lock (RecordLock)
             {
-                if (!File.Exists(path))
-                {
-                    return new List<T>();
-                }
-                return JsonConvert.DeserializeObject<List<T>>(File.ReadAllText(path, Encoding.UTF8)) ?? new List<T>();
+                return GlobalCacheService.ReadJson<List<T>>(path) ?? new List<T>();
             }
         }
 
@@ -61,8 +57,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             string path = GlobalCacheService.Instance.DataPath(name);
             lock (RecordLock)
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllText(path, JsonConvert.SerializeObject(records, Formatting.Indented), Encoding.UTF8);
+                GlobalCacheService.WriteJson(path, records);
             }
         }
 
