@@ -263,6 +263,25 @@ namespace FenneVexServer
             return new JObject { ["total"] = all.Count, ["list"] = new JArray(all.Skip((pageNo - 1) * pageSize).Take(pageSize).Select(i => i.DeepClone())) };
         }
 
+        /// <summary>
+        /// Seed times under the limit count in seconds from now (a seed order that arrives 90 s
+        /// later): they become absolute times.
+        /// </summary>
+        public static void AnchorSeedTimes(IEnumerable<JObject> items, string[] fields, int limit)
+        {
+            int start = Now();
+            foreach (JObject item in items)
+            {
+                foreach (string field in fields)
+                {
+                    if (item[field] != null && item[field].Type == JTokenType.Integer && Math.Abs((int)item[field]) < limit)
+                    {
+                        item[field] = start + (int)item[field];
+                    }
+                }
+            }
+        }
+
         public static int Now()
         {
             return (int)(DateTime.UtcNow - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;

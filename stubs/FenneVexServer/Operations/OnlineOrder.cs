@@ -21,17 +21,7 @@ namespace FenneVexServer
             if (!_onlineTimesSet)
             {
                 _onlineTimesSet = true;
-                int start = Now();
-                foreach (JObject item in Table("onlineOrders").Concat(Table("onlineOrderCalls")).OfType<JObject>())
-                {
-                    foreach (string field in new[] { "time", "calltime" })
-                    {
-                        if (item[field] != null && Math.Abs((int)item[field]) < 100000000)
-                        {
-                            item[field] = start + (int)item[field];
-                        }
-                    }
-                }
+                AnchorSeedTimes(Table("onlineOrders").Concat(Table("onlineOrderCalls")).OfType<JObject>(), new[] { "time", "calltime" }, 100000000);
             }
             return Table(name);
         }

@@ -26,17 +26,7 @@ namespace FenneVexServer
             if (!_wangOrderTimesSet)
             {
                 _wangOrderTimesSet = true;
-                int start = Now();
-                foreach (JObject item in Table("wangOrders").Concat(Table("wangOrderRefunds")).Cast<JObject>())
-                {
-                    foreach (string name in new[] { "gmt_create", "gmt_payment", "gmt_refund_pay" })
-                    {
-                        if (item[name] != null && item[name].Type == JTokenType.Integer && (int)item[name] < 1000000000)
-                        {
-                            item[name] = start + (int)item[name];
-                        }
-                    }
-                }
+                AnchorSeedTimes(Table("wangOrders").Concat(Table("wangOrderRefunds")).Cast<JObject>(), new[] { "gmt_create", "gmt_payment", "gmt_refund_pay" }, 1000000000);
             }
             int now = Now();
             return Table("wangOrders").Cast<JObject>().Where(o => (string)o["shop_id"] == shopId && (int)o["gmt_create"] <= now);
