@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -158,6 +160,8 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             ((System.ComponentModel.ISupportInitialize)(this.dgvOrders)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.Label lblTitle;

@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
@@ -78,6 +80,8 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.TextBox txtPID;

@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
@@ -111,6 +113,8 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblNum;

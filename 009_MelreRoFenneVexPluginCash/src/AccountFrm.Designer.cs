@@ -61,6 +61,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
 			base.Dispose(disposing);
 		}
 
+		#region Windows Form Designer generated code
+
 		private void InitializeComponent()
 		{
 			this.pnlTitle = new Panel();
@@ -210,5 +212,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
 			this.pnlSynAccPrint.PerformLayout();
 			base.ResumeLayout(false);
 		}
+
+		#endregion
 	}
 }

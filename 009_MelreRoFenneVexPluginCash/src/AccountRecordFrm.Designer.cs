@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -213,6 +215,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.PictureBox pbClose;

@@ -17,6 +17,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -116,6 +118,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
             ((System.ComponentModel.ISupportInitialize)(this.pbClose)).EndInit();
             this.ResumeLayout(false);
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.PictureBox pbClose;

@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlHeader = new System.Windows.Forms.Panel();
@@ -118,6 +120,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlHeader;
         private System.Windows.Forms.Label lblTitle;

@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblTitle = new System.Windows.Forms.Label();
@@ -59,6 +61,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Label lblBack;

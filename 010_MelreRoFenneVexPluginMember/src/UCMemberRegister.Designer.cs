@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblCardNum = new System.Windows.Forms.Label();
@@ -216,6 +218,8 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblCardNum;
         private System.Windows.Forms.TextBox tbCardNum;

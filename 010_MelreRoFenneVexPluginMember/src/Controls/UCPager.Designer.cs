@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.Member.Controls
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblInfo = new System.Windows.Forms.Label();
@@ -53,6 +55,8 @@ namespace MelreRo.FenneVex.Plugin.Member.Controls
             this.Size = new System.Drawing.Size(648, 22);
             this.ResumeLayout(false);
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblInfo;
         private System.Windows.Forms.Label lblPrev;

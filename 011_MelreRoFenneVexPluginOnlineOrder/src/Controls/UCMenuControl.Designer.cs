@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Controls
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.lblTip = new System.Windows.Forms.Label();
@@ -62,6 +64,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Controls
             this.Size = new System.Drawing.Size(75, 32);
             this.ResumeLayout(false);
         }
+
+        #endregion
 
         private System.Windows.Forms.Label lblTip;
         private System.Windows.Forms.Label lblTitle;

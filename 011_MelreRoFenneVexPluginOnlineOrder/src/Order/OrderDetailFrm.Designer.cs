@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -99,6 +101,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         protected System.Windows.Forms.Panel pnlTitle;
         protected System.Windows.Forms.Label lblClose;

@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlTitle = new System.Windows.Forms.Panel();
@@ -109,6 +111,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlTitle;
         private System.Windows.Forms.Label lblClose;

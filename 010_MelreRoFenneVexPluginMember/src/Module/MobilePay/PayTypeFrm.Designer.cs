@@ -13,6 +13,8 @@ namespace MelreRo.FenneVex.Module.MobilePay
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
         private void InitializeComponent()
         {
             this.pnlHeader = new System.Windows.Forms.Panel();
@@ -117,6 +119,8 @@ namespace MelreRo.FenneVex.Module.MobilePay
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
 
         private System.Windows.Forms.Panel pnlHeader;
         private System.Windows.Forms.Label lblTitle;
