@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
 # Installs what the program needs on a Debian machine (run as root, once per machine):
 # Mono and Xvfb for Windows Forms, CUPS with cups-pdf (printer queues PDF and LPT1),
-# an ALSA null device for SoundPlayer, Chinese fonts, ImageMagick and pdftotext (tests read receipts).
+# an ALSA null device for SoundPlayer, Chinese fonts and pdftotext (tests read receipts).
 set -e
 export DEBIAN_FRONTEND=noninteractive
-pkgs="mono-complete xvfb xauth cups cups-client printer-driver-cups-pdf fonts-wqy-microhei imagemagick poppler-utils libasound2 gcc"
+pkgs="mono-complete xvfb xauth cups cups-client printer-driver-cups-pdf fonts-wqy-microhei poppler-utils libasound2 gcc"
 missing=""
 for p in $pkgs; do dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"; done
 if [ -n "$missing" ]; then

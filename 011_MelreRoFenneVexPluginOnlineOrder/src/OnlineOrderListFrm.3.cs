@@ -62,7 +62,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             switch (_orderType)
             {
                 case OnlineOrderTypeEnum.OnlineTakeOut:
-                    // Dine-in types rename the shared status column; other types keep the plain
+                    // Take-out and dine-in rename the shared status column; other types keep the plain
                     // label text.
                     allLvHeaderExs[12].Text = "订单状态";
                     // Takeout widens the order-time column from 100; the label is

@@ -40,7 +40,7 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
-        public void TextIsDrawnOnACopyOfTheImage()
+        public void TextIsDrawnOnTheGivenImageAndOnTheCachedOne()
         {
             Bitmap blank = new Bitmap(200, 80);
             Bitmap drawn = ImagesContainer.AddWord(blank, " 5 ", ImagePosition.Center, 0);

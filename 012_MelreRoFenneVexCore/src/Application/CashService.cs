@@ -316,7 +316,7 @@ namespace MelreRo.FenneVex.Application
             lines.Add(new ContentProperty { Content = text, Font = new Font(FontName, 9f) });
         }
 
-        /// <summary>A rule of dashes as plain text (a Line item can wrap to several lines on a printer under Mono).</summary>
+        /// <summary>A rule of dashes as plain text.</summary>
         private static void Rule(List<ContentProperty> lines)
         {
             Text(lines, new string('-', 36));

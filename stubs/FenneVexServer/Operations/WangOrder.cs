@@ -9,8 +9,8 @@ namespace FenneVexServer
     /// <summary>
     /// The platform table orders of a store (004): orders and their status, takings, tables,
     /// refunds. Seed: Seed/wangorder.json, where times below 1000000000 count in seconds from the
-    /// server's start (an order placed at +90 arrives 90 seconds after it starts). An order is
-    /// visible once its gmt_create has come.
+    /// first platform-order request (an order placed at +90 arrives 90 seconds after it). An order
+    /// is visible once its gmt_create has come.
     /// </summary>
     public partial class FenneVexServer
     {

@@ -5,12 +5,29 @@ using Newtonsoft.Json.Linq;
 
 namespace FenneVexServer
 {
-    /// <summary>Platform reservations and packages (005).</summary>
+    /// <summary>
+    /// Platform reservations and packages (005). Seed: Seed/wangreserve.json, where a gmt_create
+    /// below 1000000000 counts in seconds from the first reservation request (an order placed at
+    /// +90 arrives 90 seconds after it). An order is visible once its gmt_create has come.
+    /// </summary>
     public partial class FenneVexServer
     {
+        private bool _wangReserveTimesSet;
+
+        private IEnumerable<JToken> WangReserveOrders()
+        {
+            if (!_wangReserveTimesSet)
+            {
+                _wangReserveTimesSet = true;
+                AnchorSeedTimes(Table("wangReserveOrders").Cast<JObject>(), new[] { "gmt_create" }, 1000000000);
+            }
+            int now = Now();
+            return Table("wangReserveOrders").Where(o => long.Parse((string)o["gmt_create"]) <= now);
+        }
+
         private JToken WangReserveOrderOf(Dictionary<string, string> p)
         {
-            JToken order = Table("wangReserveOrders").FirstOrDefault(o => (string)o["out_trade_no"] == Param(p, "out_trade_no") && (string)o["shop_id"] == Param(p, "shop_id"));
+            JToken order = WangReserveOrders().FirstOrDefault(o => (string)o["out_trade_no"] == Param(p, "out_trade_no") && (string)o["shop_id"] == Param(p, "shop_id"));
             if (order == null)
             {
                 throw new ApiException(NotFound, "订单不存在");
@@ -26,7 +43,7 @@ namespace FenneVexServer
             lock (Sync)
             {
                 WangStoreOf(p);
-                var orders = Table("wangReserveOrders")
+                var orders = WangReserveOrders()
                     .Where(o => (string)o["shop_id"] == Param(p, "shop_id") && ((string)o["out_trade_no"]).Contains(outTradeNo))
                     .OrderByDescending(o => long.Parse((string)o["gmt_create"]));
                 return PageOf(orders, IntParam(p, "page_no", 1), IntParam(p, "page_size", 17));
@@ -49,7 +66,7 @@ namespace FenneVexServer
         {
             lock (Sync)
             {
-                var latest = Table("wangReserveOrders").Where(o => (string)o["shop_id"] == Param(p, "shop_id"))
+                var latest = WangReserveOrders().Where(o => (string)o["shop_id"] == Param(p, "shop_id"))
                     .OrderByDescending(o => long.Parse((string)o["gmt_create"])).Take(20).Reverse();
                 return new JArray(latest.Select(o => o["out_trade_no"]));
             }

@@ -16,7 +16,7 @@ namespace MelreRo.FenneVex.Infrastructure.Repository
             _commonResultRepository = commonResultRepository;
         }
 
-        /// <summary>The server's clock as the JSON text of its reply's data, e.g. {"time":1765600000}.</summary>
+        /// <summary>The server's clock: its reply's data, Unix time in seconds as text, e.g. "1765600000".</summary>
         public ResultModel<string> GetTime()
         {
             var parameters = _commonResultRepository.GetParameters(GlobalCacheService.Instance.ProgramConfig.Key, GlobalCacheService.Instance.ProgramConfig.SecretKey);
