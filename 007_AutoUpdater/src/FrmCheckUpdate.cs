@@ -117,6 +117,7 @@ namespace AutoUpdater
                     switch (updateinfo.updatecate)
                     {
                         case "0":
+                            if (File.Exists(_filePath) && File.ReadAllText(_filePath) == DateTime.Now.ToString("yyyyMMdd") + ",1") { InvokeAction(Exit); break; }
                             InvokeAction(() =>
                             {
                                 rtbMsg.Text = updateinfo.desc.Trim();

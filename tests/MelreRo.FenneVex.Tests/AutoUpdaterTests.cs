@@ -76,6 +76,19 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void ForcedUpdateClosesTheProgramStartedFromItsOwnFolder()
+        {
+            Release["updatecate"] = "1";
+            Install();
+            Process host = Process.Start(new ProcessStartInfo("mono", "FenneVex.exe") { UseShellExecute = false, WorkingDirectory = StartupPath });
+            _started.Add(host);
+            Assert.False(host.WaitForExit(3000));
+            Assert.True(Run("AutoUpdater.exe").WaitForExit(30000));
+            Assert.True(host.HasExited);
+            Assert.Single(Hosts());
+        }
+
+        [Fact]
         public void AZipWhoseMd5DoesNotMatchIsNotInstalled()
         {
             Release["updatecate"] = "1";
@@ -95,6 +108,16 @@ namespace MelreRo.FenneVex.Tests
             Assert.True(updater.WaitForExit(30000));
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + ",1", File.ReadAllText(Path.Combine(StartupPath, "Config", "updateinfo.ini")));
             Assert.Null(Release["downloads"]);
+        }
+
+        [Fact]
+        public void SkippedTodayTheOptionalUpdateIsNotOfferedAgain()
+        {
+            Install();
+            File.WriteAllText(Path.Combine(StartupPath, "Config", "updateinfo.ini"), DateTime.Now.ToString("yyyyMMdd") + ",1");
+            Assert.True(Run("AutoUpdater.exe").WaitForExit(30000));
+            Assert.Null(Release["downloads"]);
+            Assert.Single(Hosts());
         }
 
         [Fact]

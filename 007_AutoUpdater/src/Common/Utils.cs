@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace AutoUpdater.Common
@@ -89,7 +90,8 @@ namespace AutoUpdater.Common
 
         /// <summary>
         /// The running processes of the program in the updater's folder. Under Mono a program runs as
-        /// "mono path\to\X.exe", so its command line is read where the system shows it (/proc).
+        /// "mono path\to\X.exe", so its command line is read where the system shows it (/proc), a
+        /// relative path against the process's working directory.
         /// </summary>
         static Process[] FindApp(string exeName)
         {
@@ -100,7 +102,7 @@ namespace AutoUpdater.Common
                 {
                     string cmdline = "/proc/" + process.Id + "/cmdline";
                     return File.Exists(cmdline)
-                        ? File.ReadAllText(cmdline).Split('\0').Contains(path)
+                        ? File.ReadAllText(cmdline).Split('\0').Select(arg => Path.GetFullPath(Path.Combine(ReadLink("/proc/" + process.Id + "/cwd"), arg))).Contains(path)
                         : string.Equals(process.MainModule.FileName, path, StringComparison.OrdinalIgnoreCase);
                 }
                 catch (Exception)
@@ -108,6 +110,15 @@ namespace AutoUpdater.Common
                     return false;
                 }
             }).ToArray();
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        static string ReadLink(string path)
+        {
+            byte[] buffer = new byte[4096];
+            return System.Text.Encoding.UTF8.GetString(buffer, 0, readlink(path, buffer, buffer.Length));
         }
     }
 }
