@@ -116,10 +116,11 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
 
         /// <summary>
         /// Tells scanner input from typing by the gap between keystrokes; KeyPreview lets the form
-        /// see keys before the focused text box does.
+        /// see keys before the focused text box does. Keys typed into the search overlay are left to it.
         /// </summary>
         private void CheckInFrm_KeyPress(object sender, KeyPressEventArgs e)
         {
+            if (this.plMaskContainer.Visible) return;
             var key = (int)e.KeyChar;
             var localTime = DateTime.Now;
             var intervalTime = localTime.Subtract(_startDt);

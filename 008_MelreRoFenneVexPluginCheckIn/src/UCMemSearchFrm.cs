@@ -28,6 +28,9 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             _scannerService = scannerService;
             lblSearch.Click += lblSearch_Click;
             lblBack.Click += (s, e) => ResultAction?.Invoke();
+            KeyEventHandler enter = (s, e) => { if (e.KeyCode == Keys.Return) lblSearch_Click(null, null); };
+            tbCardNum.KeyDown += enter;
+            tbTel.KeyDown += enter;
             lblSearch.BackColor = lblBack.BackColor = ColorService.Instance.NormalColor;
         }
 

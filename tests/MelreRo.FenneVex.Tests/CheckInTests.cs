@@ -163,6 +163,23 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EnterInTheSearchOverlaySearchesThereAndChecksNobodyIn()
+        {
+            var form = Open();
+            Call(form, "lblSearch_Click", null, EventArgs.Empty);
+            var search = Field<Panel>(form, "plMaskContainer").Controls.OfType<UCMemSearchFrm>().Single();
+            var card = Field<TextBox>(search, "tbCardNum");
+            card.Text = "80010001";
+            foreach (int msg in new[] { 0x100, 0x102 }) // WM_KEYDOWN, WM_CHAR: Enter as the keyboard sends it
+            {
+                Call(card, "WndProc", Message.Create(card.Handle, msg, (IntPtr)13, IntPtr.Zero));
+            }
+            Assert.False(Field<bool>(form, "_isSwingCardLock"));
+            Assert.True(WaitUntil(() => Field<Label>(search, "lblResult").Text.Contains("张伟")));
+            Assert.Empty(Server.Table("memberCheckIns"));
+        }
+
+        [Fact]
         public void WithoutRight16TheNoticeCoversTheForm()
         {
             GlobalCacheService.Instance.Session = new Session { Id = 5, Job = 3, rule_id = "8,9" };
