@@ -707,10 +707,10 @@ namespace MelreRo.FenneVex.Plugin.Member
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter anywhere on the form submits, even with focus in an amount box. Returning true
-            // keeps the key from reaching that control. The handler ignores its arguments, so
-            // passing nulls is fine.
-            if (keyData == Keys.Enter)//回车确定付款...
+            // With 会员消费支持回车确定付款 on, Enter anywhere on the form submits, even with focus in
+            // an amount box. Returning true keeps the key from reaching that control. The handler
+            // ignores its arguments, so passing nulls is fine.
+            if (keyData == Keys.Enter && GlobalCacheService.Instance.ProgramConfig.UseSingleVoucher)//回车确定付款...
             {
                 lblOK_Click(null, null);
                 return true;

@@ -154,6 +154,17 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void WithTheEnterToPaySwitchOffEnterDoesNotPay()
+        {
+            GlobalCacheService.Instance.ProgramConfig.UseSingleVoucher = false;
+            var pay = Pay(Open(), 4, 50m);
+            Share(pay, "tbOtherMoney", "lblOtherPayOk_Click", "50");
+            Call(pay, "ProcessCmdKey", new Message(), Keys.Enter);
+            Assert.False(Field<bool>(pay, "_isLockStatus"));
+            Assert.Equal(2, Server.Table("memberRecords").Count);
+        }
+
+        [Fact]
         public void ABalanceSpentMeanwhileFailsThePayment()
         {
             var pay = Pay(Open(), 4, 50m);
