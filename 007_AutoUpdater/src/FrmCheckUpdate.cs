@@ -117,7 +117,12 @@ namespace AutoUpdater
                     switch (updateinfo.updatecate)
                     {
                         case "0":
-                            if (File.Exists(_filePath) && File.ReadAllText(_filePath) == DateTime.Now.ToString("yyyyMMdd") + ",1") { InvokeAction(Exit); break; }
+                            // Skipped today with 暂不升级: go on as that button does.
+                            if (File.Exists(_filePath) && File.ReadAllText(_filePath) == DateTime.Now.ToString("yyyyMMdd") + ",1")
+                            {
+                                InvokeAction(Exit);
+                                break;
+                            }
                             InvokeAction(() =>
                             {
                                 rtbMsg.Text = updateinfo.desc.Trim();
