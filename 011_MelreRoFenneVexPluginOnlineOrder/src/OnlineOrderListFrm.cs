@@ -556,18 +556,19 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             }
             var typeNum = string.Empty;
             // The group-buy tab has no date filter and shows the quick-check button instead. The
-            // search button moves 89 px left to close the gap.
+            // search button moves 89 px left to close the gap. The pixels are the designer's (7 px
+            // per character of the form's font) and are scaled as the form was for its font.
             if (typeName != "grouponorder")
             {
                 btnQuick.Visible = false;
-                btnSearch.Location = new Point(581, 2);
+                btnSearch.Location = new Point((int)(581 * CurrentAutoScaleDimensions.Width / 7), 2);
                 lblSeachData.Visible = true;
                 dtpSeachData.Visible = true;
             }
             else
             {
                 btnQuick.Visible = true;
-                btnSearch.Location = new Point(492, 2);
+                btnSearch.Location = new Point((int)(492 * CurrentAutoScaleDimensions.Width / 7), 2);
                 lblSeachData.Visible = false;
                 dtpSeachData.Visible = false;
             }

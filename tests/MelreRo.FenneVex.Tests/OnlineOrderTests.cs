@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Media;
@@ -180,6 +181,16 @@ namespace MelreRo.FenneVex.Tests
             Field<ComboBox>(form, "cmbOrderStatus").SelectedIndex = 2;
             Call(form, "btnSearch_Click", null, EventArgs.Empty);
             Assert.True(WaitUntil(() => Grid(form).Rows.Count == 0));
+        }
+
+        [Fact]
+        public void TheSearchButtonTakesTheClickBesideTheDatePicker()
+        {
+            BaseForm form = Open();
+            ShowTab(form, "takeoutorder", "W20002");
+            Button search = Field<Button>(form, "btnSearch");
+            Point middle = new Point(search.Left + search.Width / 2, search.Top + search.Height / 2);
+            Assert.Same(search, Field<Panel>(form, "panelSearchContainer").GetChildAtPoint(middle, GetChildAtPointSkip.Invisible));
         }
 
         [Fact]
