@@ -818,6 +818,11 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             // 0-based codes in list order.
             this.payStatus = cmbPayStatus.SelectedIndex - 1;
             this.orderStatus = cmbOrderStatus.SelectedIndex - 1;
+            // A search from the button starts at page 1; the pager calls this with its page set.
+            if (sender == btnSearch)
+            {
+                _page.CurrentPage = 1;
+            }
 
             threadSearchDataList = new Thread(DoSearchDataList);
             threadSearchDataList.IsBackground = true;

@@ -194,6 +194,23 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void ASearchFromPageTwoShowsTheFirstPageOfMatches()
+        {
+            int now = FenneVexServer.FenneVexServer.Now();
+            for (int i = 0; i < 12; i++)
+            {
+                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
+            }
+            BaseForm form = Open();
+            ShowTab(form, "takeoutorder", "T911");
+            Call(form, "lblNumClick", Field<Label>(form, "lblNum2"), EventArgs.Empty);
+            Assert.True(WaitUntil(() => Row(form, "T900") != null));
+            Field<TextBox>(form, "txtSearchContent").Text = "T90";
+            Call(form, "btnSearch_Click", Field<Button>(form, "btnSearch"), EventArgs.Empty);
+            Assert.True(WaitUntil(() => Grid(form).Rows.Count == 10 && Field<Label>(form, "lblPageTotalCount").Text == "10"));
+        }
+
+        [Fact]
         public void UpdateOrdersFetchesTheNewOrdersOfTheTab()
         {
             AnswerMessageBoxes();
