@@ -316,10 +316,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         /// </summary>
         private void PaintNewOrderRowStyle()
         {
-            // The search and the status refresh run first, so the rows exist before highlighting.
-            // Each new order's row, matched on column 0, is then painted from the UI thread.
+            // The search runs first, so the rows exist before highlighting. Each new order's row,
+            // matched on column 0, is then painted from the UI thread.
             DoSearchDataList();
-            AutoUpdateState();
             dicNewOrderItem.ForEach(x =>
             {
                 foreach (DataGridViewRow row in dgvDataList.Rows)
@@ -335,8 +334,10 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     }
                 }
             });
-            // A final search click refreshes the list again after highlighting.
+            // A final search click refreshes the list again after highlighting; the status refresh
+            // waits for it.
             this.btnSearch_Click(null, null);
+            AutoUpdateState();
             return;
         }
         #endregion

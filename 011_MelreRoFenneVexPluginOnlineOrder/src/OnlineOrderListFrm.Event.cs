@@ -481,13 +481,20 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         private void AutoUpdateState()
         {
             // Works on a background thread. Each row's status is fetched by order id from column 0
-            // before the new-order rows are highlighted.
+            // before the new-order rows are highlighted. The ids are read here, on the UI thread;
+            // a search still rebuilding the grid from the local store is let finish first, so it
+            // cannot put back the statuses it read before.
+            var orderIds = dgvDataList.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value.ToString()).ToList();
+            var search = threadSearchDataList;
             Task.Factory.StartNew(() =>
             {
-                foreach (DataGridViewRow row in dgvDataList.Rows)
+                if (search != null)
                 {
-                    string orderId = row.Cells[0].Value.ToString();
-                    GetOrderDetailStatus(orderId, row.Index, false);
+                    search.Join();
+                }
+                foreach (string orderId in orderIds)
+                {
+                    GetOrderDetailStatus(orderId, 0, false);
                 }
 
                 DrawNewRedLabelBack();

@@ -424,6 +424,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 var strSendOrderStatus = string.Empty;
                 //更新本地订单详情状态
                 UpdateClientDBDataInfo(model, model.OrderId);
+                // The grid may have been rebuilt since the request: the order's row is found again.
+                item = dgvDataList.Rows.Cast<DataGridViewRow>().First(row => row.Cells[0].Value.ToString() == orderId).Index;
                 if (_orderType == OnlineOrderTypeEnum.OnlineFood)
                 {
                     // In the food layout the payment column sits at index 5.
@@ -460,8 +462,6 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                         break;                    
                 }
 
-                // item is a grid row index and must still be valid when this delegate runs on the
-                // UI thread.
                 UpdateLvOrderStatus(item, strSendOrderStatus, model.TotalPrice, model.ActualPrice, model.TableNo, Utils.GetSentStatus(model.Sent));
             });
             InvokeAction(() =>

@@ -211,6 +211,25 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EveryShownOrderGetsItsStatusFromTheBackEnd()
+        {
+            int now = FenneVexServer.FenneVexServer.Now();
+            for (int i = 0; i < 12; i++)
+            {
+                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
+            }
+            BaseForm form = Open();
+            Assert.True(WaitUntil(() => LocalStore().Contains("T911"), 40000));
+            lock (Server.Sync)
+            {
+                Order("T911")["din_status"] = 1;
+                Order("T902")["din_status"] = 1;
+            }
+            ShowTab(form, "takeoutorder", "T902");
+            Assert.True(WaitUntil(() => RowText(form, "T911").Contains("已确认") && RowText(form, "T902").Contains("已确认")));
+        }
+
+        [Fact]
         public void UpdateOrdersFetchesTheNewOrdersOfTheTab()
         {
             AnswerMessageBoxes();
