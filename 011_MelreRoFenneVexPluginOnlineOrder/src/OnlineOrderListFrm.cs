@@ -618,10 +618,10 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             {
                 return;
             }
-            // index counts only UCMenuControl entries. It must follow their order in the nav panel
-            // for the scroll offset to land on the selected entry.
+            // index counts only UCMenuControl entries, left to right as shown: docked Left, the
+            // last one in _listContols is the first on screen.
             int index = 0;
-            _listContols.ForEach(t =>
+            Enumerable.Reverse(_listContols).ToList().ForEach(t =>
             {
                 if (t is UCMenuControl)
                 {

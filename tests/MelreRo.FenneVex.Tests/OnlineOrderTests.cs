@@ -230,6 +230,15 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void TheSelectedTabStaysInView()
+        {
+            BaseForm form = Open();
+            UCMenuControl tab = Tab(form, "onlineorder");
+            Call(form, "Uc_Click", tab, EventArgs.Empty);
+            Assert.InRange(Field<Panel>(form, "_pnlNavItem").Left + tab.Left, 0, Field<Panel>(form, "pnlNav").Width - tab.Width);
+        }
+
+        [Fact]
         public void UpdateOrdersFetchesTheNewOrdersOfTheTab()
         {
             AnswerMessageBoxes();
