@@ -32,7 +32,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
         int totalSize = 0;
         bool hasNextPage = false;
         /// <summary>
-        /// Sum of total_pri_paymoney over every page fetched since the last request for page 1.
+        /// Sum of total_pri_paymoney over the whole date range, walked from page 1.
         /// </summary>
         decimal totalMoney = 0.0m;
         decimal totalRefundMoney = 0.0m;
@@ -107,9 +107,10 @@ namespace MelreRo.FenneVex.Plugin.Cash
                 startTime = _dtpBeginTime.Value.ToString("yyyy-MM-dd 00:00:00");
                 endTime = _dtpEndTime.Value.ToString("yyyy-MM-dd 23:59:59");
 
-                // Page 1 starts new totals; later pages add onto what earlier pages left.
+                // Page 1 starts new totals and a new walk; later pages add onto what earlier pages left.
                 if (index == 1)
                 {
+                    AccountPageIndex = 1;
                     // 重置总金额/// 退款合计
                     totalMoney = 0.0m;
                     totalRefundMoney = 0.0m;
@@ -176,7 +177,6 @@ namespace MelreRo.FenneVex.Plugin.Cash
             {
                 // 请求下一页数据             
                 AccountPageIndex++;
-                // AccountPageIndex is a field, so its value carries over from earlier walks.
                 ReqPageIndex(AccountPageIndex);
                 // 继续结算历史
                 return true;
@@ -239,6 +239,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
             //产品列表
             _dgvCommodityInformation.KeyDown += new KeyEventHandler(_dgvCommodityInformation_KeyDown);
             //关闭按钮事件
+            pbClose.Image = ImagesContainer.GetImage(string.Format(pbClose.Tag.ToString(), "normal"));
             pbClose.Click += new EventHandler(pbClose_Click);
             pbClose.MouseEnter += new EventHandler(ControlCommStyle.ImageMouseEnter);
             pbClose.MouseLeave += new EventHandler(ControlCommStyle.ImageMouseLeave);
@@ -374,35 +375,24 @@ namespace MelreRo.FenneVex.Plugin.Cash
                 startTime = _dtpBeginTime.Value.ToString("yyyy-MM-dd 00:00:00");
                 endTime = _dtpEndTime.Value.ToString("yyyy-MM-dd 23:59:59");
                 pager.PageIndex = 1;
-                ReqSearchPageIndex(1);
+                ReqPageIndex(1);
             }
             catch (Exception ex)
             {
-                // Only failures outside ReqSearchPageIndex reach here, since that method swallows
-                // its own.
+                // Only failures outside ReqPageIndex reach here, since that method swallows its
+                // own.
                 CommonSvc.DoException(ex);
             }
         }
         /// <summary>
-        /// 获取搜索总数、总金额
-        /// 结算记录查询时默认第一页
+        /// 结算记录翻页
+        /// Unlike ReqPageIndex, this fetches just the page asked for and never follows on to the
+        /// next; the count and total stay those of the whole date range.
         /// </summary>
         private void ReqSearchPageIndex(int index)
         {
             try
             {
-
-                // Unlike ReqPageIndex, this fetches just the page asked for and never follows on
-                // to the next, so the totals cover that page only.
-                if (index == 1)
-                {
-                    // 重置总金额/// 退款合计
-                    totalMoney = 0.0m;
-                    totalRefundMoney = 0.0m;
-                    totalSize = 0;
-                    hasNextPage = false;
-                }
-
                 // 获取结算合计
                 var result = CashSvc.GetPaySummaryReportNew(pageSize, index, startTime, endTime);
 
@@ -410,21 +400,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
                 {
                     // 获取结算详情值
                     var accountData = JArray.Parse(result.Data);
-                    foreach (var m in accountData)
-                    {
-
-                        totalMoney += Convert.ToDecimal(m.Value<decimal>("total_pri_paymoney"));
-                    }
-
-                    // 数量累加
-                    totalSize += accountData.Count;
                     BindAccountData(index, accountData);
 
-                }
-                else
-                {
-                    // 累加已查询数据
-                    totalSize += pageSize;
                 }
             }
             catch (Exception ex)

@@ -18,7 +18,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
         private ICashWaterService CashSvc = new CashService(new OrderRepository(new CommonResultRepository()), new OrderRepository(new CommonResultRepository()), new WinformNotifyService());
 
         /// <summary>
-        /// Shows a page of settlements in the grid, and the count and amount added up so far.
+        /// Shows a page of settlements in the grid, and the count and amount of the whole date range.
         /// </summary>
         private void BindAccountData(int index, JArray accountData)
         {
