@@ -23,8 +23,8 @@ namespace MelreRo.FenneVex.Plugin.Cash
         public FrmCashRefund(OrderItem order)
         {
             InitializeComponent();
-            lblOrder.Text = string.Format("订单号：{0}    可退金额：{1:F2}", order.OrderId, order.PayMoney - (order.RefundMoney ?? 0f));
-            txtRefundMoney.Text = (order.PayMoney - (order.RefundMoney ?? 0f)).ToString("F2", CultureInfo.InvariantCulture);
+            lblOrder.Text = string.Format("订单号：{0}    可退金额：{1:F2}", order.OrderId, order.PayMoney - order.CouponDiscount - order.StoreDiscount - (order.RefundMoney ?? 0f));
+            txtRefundMoney.Text = (order.PayMoney - order.CouponDiscount - order.StoreDiscount - (order.RefundMoney ?? 0f)).ToString("F2", CultureInfo.InvariantCulture);
             pnlTitle.BackColor = ColorService.Instance.NormalColor;
             lblSure.BackColor = ColorService.Instance.NormalColor;
         }

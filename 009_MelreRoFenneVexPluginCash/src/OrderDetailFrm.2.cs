@@ -294,7 +294,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     {
                         this.labRunMessge.Text = "退款失败, 请稍后再试";
                         System.Windows.Forms.Application.DoEvents();
-                        LFMessageBox.Show("退款处理失败！", "提示", MessageBoxButtons.OK);
+                        LFMessageBox.Show("退款处理失败！" + (string)mess, "提示", MessageBoxButtons.OK);
                     }));
                 }
 

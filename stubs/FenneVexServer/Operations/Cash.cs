@@ -163,9 +163,9 @@ namespace FenneVexServer
         }
 
         /// <summary>
-        /// Refunds part of a paid order, at most what is left of it. The staff member who
-        /// authorised it (auth_mid), or else the operator (mid), must be the owner (job 2) or
-        /// hold right "3".
+        /// Refunds part of a paid order, at most what was paid less earlier refunds (pri_paymoney).
+        /// The staff member who authorised it (auth_mid), or else the operator (mid), must be the
+        /// owner (job 2) or hold right "3".
         /// </summary>
         [Route("/api/cash/refund")]
         private object CashRefund(Dictionary<string, string> p)
@@ -183,7 +183,7 @@ namespace FenneVexServer
                 {
                     throw new ApiException(BadRequest, "订单未支付，不能退款");
                 }
-                if ((double)order["refundmoney"] + amount > (double)order["paymoney"] + 0.001)
+                if (amount > (double)order["pri_paymoney"] + 0.001)
                 {
                     throw new ApiException(BadRequest, "退款金额超过可退金额");
                 }
