@@ -131,6 +131,7 @@ namespace MelreRo.FenneVex.Tests
             {
                 _service.AddSettlement(new SettlementItem { StartTime = now - 7200 - i * 86400, EndTime = now - i * 86400, Alipay_paid_num = 2, Alipay_total_pri_paymoney = 12.5f + i, Total_paid_count = 2, Total_pri_paymoney = 12.5 + i, PrintStatus = 1 });
             }
+            _service.AddSettlement(new SettlementItem { StartTime = now - 20 * 86400, EndTime = now - 20 * 86400, Total_pri_paymoney = 30, PrintStatus = 1 });
             var records = new AccountRecordFrm();
             records.Show();
             var grid = Field<DataGridView>(records, "dgvAccount");
@@ -145,6 +146,13 @@ namespace MelreRo.FenneVex.Tests
             Call(Field<AccountPager>(records, "pager"), "Turn", 1);
             Assert.Equal(14.5, (double)grid.Rows[0].Cells["colPriPayMoney"].Value);
             Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+            Assert.Equal("共 3 条记录", Field<Label>(records, "label1").Text);
+            Assert.Equal("实收合计：40.50 元", Field<Label>(records, "label3").Text);
+            Field<DateTimePicker>(records, "_dtpBeginTime").Value = DateTime.Now.AddMonths(-1);
+            Call(records, "_btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal("共 4 条记录", Field<Label>(records, "label1").Text);
+            Assert.Equal("实收合计：70.50 元", Field<Label>(records, "label3").Text);
+            Assert.NotNull(Field<PictureBox>(records, "pbClose").Image);
         }
 
         [Fact]
@@ -180,12 +188,19 @@ namespace MelreRo.FenneVex.Tests
         public void RefundsByStaffWithoutTheRightOrOverThePaidAmountAreRefused()
         {
             AnswerMessageBoxes();
-            var detail = new OrderDetailFrm(_service, _service, RecordedWxOrder());
+            var couponOrder = new OrderItem { OrderId = "20251201113002", Payment = "alipay", Bank_Type = "pay", PayMoney = 26f, CouponDiscount = 2f, Pri_Paymoney = 24f, TotalMoney = 26f, PayStatus = 1, PayType = 1 };
+            _service.UpdateOrderWaterItem(couponOrder);
+            var detail = new OrderDetailFrm(_service, _service, couponOrder);
             detail.Show();
             Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "waiter01", "123456", 5f, 0m, "test");
-            Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "cashier01", "123456", 38.51f, 0m, "test");
-            Assert.Equal(new[] { "无权限或者授权失败！", "退款处理失败！" }, Messages.Select(m => m.Split('\n').First(t => t.EndsWith("！"))).ToArray());
-            Assert.Equal(0.0, (double)ServerRow("cashOrders", WxOrder)["refundmoney"]);
+            Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "cashier01", "123456", 5f, 0m, "test");
+            string offered = null;
+            WhenOpen<FrmCashRefund>(refund => { offered = Field<TextBox>(refund, "txtRefundMoney").Text; refund.DialogResult = DialogResult.Cancel; });
+            Call(detail, "lblRefund_Click", null, EventArgs.Empty);
+            Assert.Equal("19.00", offered);
+            Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "cashier01", "123456", 19.5f, 0m, "test");
+            Assert.Equal(new[] { "无权限或者授权失败！", "退款处理失败！退款金额超过可退金额" }, Messages.Select(m => m.Split('\n').First(t => t.Contains("！"))).ToArray());
+            Assert.Equal(5.0, (double)ServerRow("cashOrders", couponOrder.OrderId)["refundmoney"]);
         }
 
         [Fact]
