@@ -105,13 +105,19 @@ namespace FenneVexServer
             }
         }
 
-        /// <summary>The pre-authorisations of the current batch (guid is the till's MAC, so the latest batch): authorised, released, completed.</summary>
+        /// <summary>
+        /// The pre-authorisations of the till's current batch (guid is the till's MAC; a cash
+        /// settlement does not end it): authorised, released, completed. Each summary settles the
+        /// batch, so the next one counts from here.
+        /// </summary>
         [Route("/api/prepay/summary")]
         private object PrePaySummary(Dictionary<string, string> p)
         {
             lock (Sync)
             {
-                int start = BatchStart(Param(p, "guid"), "prepayOrders", "addtime"), end = Now();
+                JToken batch = Table("prepayBatches").LastOrDefault(b => (string)b["guid"] == Param(p, "guid"));
+                int end = Now(), start = batch != null ? (int)batch["addtime"] : Table("prepayOrders").Select(o => (int)o["addtime"]).DefaultIfEmpty(end).Min();
+                Table("prepayBatches").Add(new JObject { ["guid"] = Param(p, "guid"), ["addtime"] = end });
                 JObject reply = new JObject { ["stime"] = start, ["etime"] = end };
                 foreach (string channel in new[] { "alipay", "wxpay" })
                 {
