@@ -6,14 +6,17 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
+using MelreRo.FenneVex.Common;
+using MelreRo.FenneVex.Domain.Model;
+using MelreRo.FenneVex.Infrastructure.Repository;
 using MelreRo.FenneVex.PluginApi;
 
 namespace FenneVex
 {
     /// <summary>
     /// The host's main window: one entry per plug-in found beside the program
-    /// (MelreRo.FenneVex.Plugin.*.dll, or .exe for 009, every IPlugIn in it), a theme colour switch, and the
-    /// plug-in forms it has opened.
+    /// (MelreRo.FenneVex.Plugin.*.dll, or .exe for 009, every IPlugIn in it), a theme colour switch, the
+    /// shift handover, and the plug-in forms it has opened.
     /// </summary>
     public class HostForm : Form, IAppContext, IPluginFormHolder
     {
@@ -39,6 +42,9 @@ namespace FenneVex
             Button theme = new Button { Text = "主题颜色", Size = new Size(120, 48) };
             theme.Click += (s, e) => ColorService.Instance.ChangeColor(ThemeColors[++_theme % ThemeColors.Length]);
             _entries.Controls.Add(theme);
+            Button handover = new Button { Text = "交班", Size = new Size(120, 48) };
+            handover.Click += (s, e) => HandOver();
+            _entries.Controls.Add(handover);
             ColorService.Instance.OnAppColorChanged += (s, e) => PaintEntries();
             PaintEntries();
         }
@@ -105,6 +111,28 @@ namespace FenneVex
             _pluginForms[name] = form;
             form.Show(this);
             return form;
+        }
+
+        /// <summary>
+        /// 交班: the signed-in staff member hands over. 009's and then 001's settlement dialog
+        /// settle for them without asking (AutoSure): each prints its slip, saves it and closes.
+        /// </summary>
+        public void HandOver()
+        {
+            CashService service = new CashService(new OrderRepository(new CommonResultRepository()), new OrderRepository(new CommonResultRepository()), new WinformNotifyService());
+            var session = GlobalCacheService.Instance.Session;
+            SettlementItem last = service.GetLastSettlement(0);
+            using (var cash = new MelreRo.FenneVex.Plugin.Cash.AccountFrm(last == null ? "无" : UnixTimeUtil.UnixTimeToDateTime(last.EndTime), service, service) { isLogOutChangeOnline = true, logOutPrewUserId = session.Id, logOutPrewUserName = session.UserName })
+            {
+                cash.Shown += (s, e) => cash.AutoSure();
+                cash.ShowDialog(this);
+            }
+            last = service.GetLastSettlement(1);
+            using (var prePay = new MelreRo.FenneVex.Plugin.PrePay.AccountFrm(last == null ? "无" : UnixTimeUtil.UnixTimeToDateTime(last.EndTime), service, service) { isLogOutChangeOnline = true, logOutPrewUserName = session.UserName })
+            {
+                prePay.Shown += (s, e) => prePay.AutoSure();
+                prePay.ShowDialog(this);
+            }
         }
 
         private void PaintEntries()
