@@ -17,11 +17,21 @@ namespace MelreRo.FenneVex.Tests
     /// <summary>Helpers of the cash register's tests (009 and 001): the host's context and modal dialogs.</summary>
     public abstract class CashTestBase : TestBase
     {
+        private readonly List<Timer> _timers = new List<Timer>();
+
+        /// <summary>Stops the WhenOpen watchers, so they don't act on a later test's dialogs.</summary>
+        public override void Dispose()
+        {
+            _timers.ForEach(t => t.Dispose());
+            base.Dispose();
+        }
+
         /// <summary>Runs the action on each dialog of the type once it shows (and closes it after 45 s if it is still open).</summary>
         protected void WhenOpen<T>(Action<T> action) where T : Form
         {
             var seen = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
+            _timers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 foreach (T form in System.Windows.Forms.Application.OpenForms.OfType<T>().Where(f => f.Visible && seen.Add(f)).ToList())

@@ -39,8 +39,8 @@ namespace MelreRo.FenneVex.Tests
             Field<FlowLayoutPanel>(host, "_entries").Controls.OfType<Button>().Single(b => b.Text == "交班").PerformClick();
             Assert.True(fallback.Enabled);
 
-            Assert.Contains("admin", WaitForPrint("109.50"));
-            Assert.Contains("admin", WaitForPrint("4780.00"));
+            Assert.NotNull(WaitForPrint("admin", alsoText: "109.50"));
+            Assert.NotNull(WaitForPrint("admin", alsoText: "4780.00"));
             var saved = JArray.Parse(File.ReadAllText(Path.Combine(StartupPath, "Data", "Settlements.json")));
             Assert.Equal(new[] { 0, 1 }, saved.Select(s => (int)s["is_pre"]).ToArray());
         }

@@ -153,11 +153,11 @@ namespace MelreRo.FenneVex.Tests
         }
 
         /// <summary>
-        /// Text of the first PDF that CUPS wrote since the test began and that holds the text
+        /// Text of the first PDF that CUPS wrote since the test began and that holds the text (and alsoText)
         /// (read with pdftotext in drawing order: the receipts' Type 3 glyphs let its
         /// default layout move digits off their line); null when none appears in time.
         /// </summary>
-        protected string WaitForPrint(string text, int timeoutMilliseconds = 30000)
+        protected string WaitForPrint(string text, int timeoutMilliseconds = 30000, string alsoText = "")
         {
             string found = null;
             WaitUntil(() =>
@@ -165,7 +165,7 @@ namespace MelreRo.FenneVex.Tests
                 foreach (FileInfo pdf in new DirectoryInfo(PdfDir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= _started.AddSeconds(-1)))
                 {
                     string content = PdfText(pdf.FullName);
-                    if (content != null && content.Contains(text))
+                    if (content != null && content.Contains(text) && content.Contains(alsoText))
                     {
                         found = content;
                         return true;
