@@ -105,13 +105,19 @@ namespace FenneVexServer
             }
         }
 
-        /// <summary>The pre-authorisations of the current batch (guid is the till's MAC, so the latest batch): authorised, released, completed.</summary>
+        /// <summary>
+        /// The pre-authorisations of the till's current batch (guid is the till's MAC; a cash
+        /// settlement does not end it): authorised, released, completed. Each summary settles the
+        /// batch, so the next one counts from here.
+        /// </summary>
         [Route("/api/prepay/summary")]
         private object PrePaySummary(Dictionary<string, string> p)
         {
             lock (Sync)
             {
-                int start = BatchStart(Param(p, "guid"), "prepayOrders", "addtime"), end = Now();
+                JToken batch = Table("prepayBatches").LastOrDefault(b => (string)b["guid"] == Param(p, "guid"));
+                int end = Now(), start = batch != null ? (int)batch["addtime"] : Table("prepayOrders").Select(o => (int)o["addtime"]).DefaultIfEmpty(end).Min();
+                Table("prepayBatches").Add(new JObject { ["guid"] = Param(p, "guid"), ["addtime"] = end });
                 JObject reply = new JObject { ["stime"] = start, ["etime"] = end };
                 foreach (string channel in new[] { "alipay", "wxpay" })
                 {
@@ -163,9 +169,9 @@ namespace FenneVexServer
         }
 
         /// <summary>
-        /// Refunds part of a paid order, at most what is left of it. The staff member who
-        /// authorised it (auth_mid), or else the operator (mid), must be the owner (job 2) or
-        /// hold right "3".
+        /// Refunds part of a paid order, at most what was paid less earlier refunds (pri_paymoney).
+        /// The staff member who authorised it (auth_mid), or else the operator (mid), must be the
+        /// owner (job 2) or hold right "3".
         /// </summary>
         [Route("/api/cash/refund")]
         private object CashRefund(Dictionary<string, string> p)
@@ -183,7 +189,7 @@ namespace FenneVexServer
                 {
                     throw new ApiException(BadRequest, "订单未支付，不能退款");
                 }
-                if ((double)order["refundmoney"] + amount > (double)order["paymoney"] + 0.001)
+                if (amount > (double)order["pri_paymoney"] + 0.001)
                 {
                     throw new ApiException(BadRequest, "退款金额超过可退金额");
                 }
