@@ -197,9 +197,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             //判断是否为全选
             if (e.ColumnIndex == 0)
             {
-                // EditedFormattedValue is the state before this click is committed, so the row is
-                // toggled by hand from it. Afterwards the select-all box is checked only if every
-                // row is, and Save is enabled if at least one row is.
+                // The check-box column is read-only, so only this toggles the row, from the state it
+                // shows. Afterwards the select-all box is checked only if every row is, and Save is
+                // enabled if at least one row is.
                 if (Convert.ToBoolean(dgvOrderList.Rows[e.RowIndex].Cells[0].EditedFormattedValue))
                 {
                     dgvOrderList.Rows[e.RowIndex].Cells[0].Value = false;
@@ -271,7 +271,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             // follow the header labels above the grid.
             columCheckBox.Width = chkBoxAll.Width;
             columCheckBox.Visible = true;
-            columCheckBox.ReadOnly = false;
+            columCheckBox.ReadOnly = true;
             columCheckBox.Name = "选择";
             dgvOrderList.Columns.Add(columCheckBox);
 

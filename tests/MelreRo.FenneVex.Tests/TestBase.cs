@@ -136,6 +136,19 @@ namespace MelreRo.FenneVex.Tests
             throw new MissingMethodException(target.GetType().Name, name);
         }
 
+        /// <summary>Hands the control a window message (mouse, keyboard) through its WndProc, as the window system does.</summary>
+        public static void SendMessage(Control control, int message, int wParam, int lParam)
+        {
+            Call(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam));
+        }
+
+        /// <summary>A left mouse click at the point of the control's client area.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            SendMessage(control, 0x201, 1, point.Y << 16 | point.X);
+            SendMessage(control, 0x202, 0, point.Y << 16 | point.X);
+        }
+
         /// <summary>Pumps the UI thread's messages until the condition holds; false on timeout.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMilliseconds = 15000)
         {

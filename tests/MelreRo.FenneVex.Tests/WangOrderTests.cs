@@ -275,6 +275,25 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void RefundHoldsTheDishesQuantitiesAndAmountTheDialogShows()
+        {
+            AnswerMessageBoxes();
+            OpenForm();
+            WangOrderRefundFrm refund = OpenRefund("KB10010017", 3);
+            DataGridView dishes = Field<DataGridView>(refund, "dgvOrderList");
+            Rectangle untick = dishes.GetCellDisplayRectangle(0, 2, false), minus = dishes.GetCellDisplayRectangle(2, 1, false);
+            ClickAt(dishes, new Point(untick.X + untick.Width / 2, untick.Y + untick.Height / 2));
+            ClickAt(dishes, new Point(minus.X + minus.Width / 2, minus.Y + minus.Height / 2));
+            Assert.Equal("60.00", Field<TextBox>(refund, "txtBoxPrice").Text);
+            Field<TextBox>(refund, "txtBoxPsw").Text = "888888";
+            Call(refund, "lblSave_Click", null, EventArgs.Empty);
+
+            Assert.True(WaitUntil(() => refund.IsDisposed));
+            Assert.Equal(60m, (decimal)ServerOrder("KB10010017")["refund_fee"]);
+            Assert.Equal(new[] { 1, 1, 0 }, ServerOrder("KB10010017")["details"].Select(d => (int)d["refund_num"]));
+        }
+
+        [Fact]
         public void RefundRefusesAWrongPasswordAndAnEmptySelection()
         {
             AnswerMessageBoxes();
