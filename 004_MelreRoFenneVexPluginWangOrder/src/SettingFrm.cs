@@ -104,7 +104,10 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             if (config != null)
             {
                 lblPID.Text = config.AliPID;
-                LoadStores(config.AliPID);
+                // Mono raises Load before the form notes the thread that made its window, so an
+                // Invoke from a loader started here could run on the loader itself, making store
+                // buttons that are never drawn. Shown comes after.
+                Shown += (s, a) => LoadStores(config.AliPID);
                 this.chkAutoCheckOrder.Checked = config.AutoMonitorOrder;
                 this.chkCustomerHeader.Checked = config.IsPrintCustomer;
                 this.txtCustomerHeader.Text = config.CustomerHeader;

@@ -155,6 +155,26 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void StoresShowEvenWhenTheyComeBackWhileTheSettingsOpen()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            SettingFrm setting = new SettingFrm(new TestAppContext(_host));
+            // A busy machine: the store list comes back before the form's window is finished.
+            setting.Load += (s, e) => System.Threading.Thread.Sleep(500);
+            setting.Show(_form);
+            FlowLayoutPanel stores = Field<FlowLayoutPanel>(setting, "flowLayoutStores");
+            Assert.True(WaitUntil(() => stores.Controls.Count == 2));
+            int drawn = 0;
+            foreach (Control store in stores.Controls)
+            {
+                store.Paint += (s, e) => drawn++;
+                store.Invalidate();
+            }
+            Assert.True(WaitUntil(() => drawn >= 2, 3000));
+        }
+
+        [Fact]
         public void SettingsSetPidAndStoreAndTheListReloads()
         {
             AnswerMessageBoxes();
