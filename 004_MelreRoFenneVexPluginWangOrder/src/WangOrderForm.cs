@@ -484,9 +484,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             dgvOrderRecords.ReadOnly = true;
             dgvOrderRecords.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dgvOrderRecords.RowHeadersVisible = false;
-            // With scroll bars off, rows beyond the visible height can't be scrolled to. Paging,
-            // at 17 rows by default, is the only way to reach further records.
-            dgvOrderRecords.ScrollBars = ScrollBars.None;
+            // Under Mono a page of 17 rows is taller than the grid; the vertical scroll bar reaches
+            // its last rows, and paging reaches further records.
+            dgvOrderRecords.ScrollBars = ScrollBars.Vertical;
             dgvOrderRecords.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             dgvOrderRecords.RowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);

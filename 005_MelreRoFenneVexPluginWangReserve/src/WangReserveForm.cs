@@ -327,7 +327,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             dgvOrderRecords.ReadOnly = true;
             dgvOrderRecords.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dgvOrderRecords.RowHeadersVisible = false;
-            dgvOrderRecords.ScrollBars = ScrollBars.None;
+            dgvOrderRecords.ScrollBars = ScrollBars.Vertical;
             dgvOrderRecords.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             dgvOrderRecords.RowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);

@@ -149,6 +149,23 @@ namespace MelreRo.FenneVex.Tests
             SendMessage(control, 0x202, 0, point.Y << 16 | point.X);
         }
 
+        /// <summary>
+        /// Clicks the grid's scroll bar arrow down a few times, as the user scrolls; the bounds the
+        /// grid then draws its last row at (empty when it draws none).
+        /// </summary>
+        public static System.Drawing.Rectangle ScrollToLastRow(DataGridView grid)
+        {
+            System.Drawing.Rectangle last = System.Drawing.Rectangle.Empty;
+            grid.CellPainting += (s, e) => last = e.RowIndex == grid.Rows.Count - 1 ? e.CellBounds : last;
+            VScrollBar bar = grid.Controls.OfType<VScrollBar>().Single();
+            for (int i = 0; i < 5 && WaitUntil(() => bar.Visible, 2000); i++)
+            {
+                ClickAt(bar, new System.Drawing.Point(bar.Width / 2, bar.Height - bar.Width / 2));
+            }
+            WaitUntil(() => !last.IsEmpty, 2000);
+            return last;
+        }
+
         /// <summary>Pumps the UI thread's messages until the condition holds; false on timeout.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMilliseconds = 15000)
         {

@@ -155,6 +155,14 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EveryRowOfAPageCanBeScrolledTo()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            Assert.InRange(ScrollToLastRow(Orders).Bottom, 1, Orders.ClientSize.Height);
+        }
+
+        [Fact]
         public void StoresShowEvenWhenTheyComeBackWhileTheSettingsOpen()
         {
             OpenForm();

@@ -66,6 +66,12 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EveryRowOfAPageCanBeScrolledTo()
+        {
+            Assert.InRange(ScrollToLastRow(_orders).Bottom, 1, _orders.ClientSize.Height);
+        }
+
+        [Fact]
         public void RefreshingAnOrderShowsItsStatusOnTheBackEnd()
         {
             Order("2025120122001400000020")["order_status"] = "651";
