@@ -125,6 +125,8 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             menuItemPackageSetDown.Click += menuItemPackageSetDown_Click;
 
             Load += WangOrderForm_Load;
+            // KeyPreview lets the form see Enter typed in the search box first.
+            KeyPreview = true;
             KeyPress += WangReserveForm_KeyPress;
             // The service is a shared singleton, so these handlers fire for results of any load or
             // update requested through it, not only requests made by this form.

@@ -66,6 +66,15 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EnterInTheSearchBoxSearches()
+        {
+            TextBox search = Field<TextBox>(_form, "txtOrderSearchContent");
+            search.Text = "00000005";
+            SendMessage(search, 0x102, 13, 0);
+            Assert.True(WaitUntil(() => _orders.Rows.Count == 1 && (string)_orders.Rows[0].Cells[0].Value == "2025120122001400000005"));
+        }
+
+        [Fact]
         public void EveryRowOfAPageCanBeScrolledTo()
         {
             Assert.InRange(ScrollToLastRow(_orders).Bottom, 1, _orders.ClientSize.Height);
