@@ -125,6 +125,8 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             menuItemPackageSetDown.Click += menuItemPackageSetDown_Click;
 
             Load += WangOrderForm_Load;
+            // KeyPreview lets the form see Enter typed in the search box first.
+            KeyPreview = true;
             KeyPress += WangReserveForm_KeyPress;
             // The service is a shared singleton, so these handlers fire for results of any load or
             // update requested through it, not only requests made by this form.
@@ -327,7 +329,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             dgvOrderRecords.ReadOnly = true;
             dgvOrderRecords.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dgvOrderRecords.RowHeadersVisible = false;
-            dgvOrderRecords.ScrollBars = ScrollBars.None;
+            dgvOrderRecords.ScrollBars = ScrollBars.Vertical;
             dgvOrderRecords.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 
             dgvOrderRecords.RowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);

@@ -136,6 +136,36 @@ namespace MelreRo.FenneVex.Tests
             throw new MissingMethodException(target.GetType().Name, name);
         }
 
+        /// <summary>Hands the control a window message (mouse, keyboard) through its WndProc, as the window system does.</summary>
+        public static void SendMessage(Control control, int message, int wParam, int lParam)
+        {
+            Call(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)wParam, (IntPtr)lParam));
+        }
+
+        /// <summary>A left mouse click at the point of the control's client area.</summary>
+        public static void ClickAt(Control control, System.Drawing.Point point)
+        {
+            SendMessage(control, 0x201, 1, point.Y << 16 | point.X);
+            SendMessage(control, 0x202, 0, point.Y << 16 | point.X);
+        }
+
+        /// <summary>
+        /// Clicks the grid's scroll bar arrow down a few times, as the user scrolls; the bounds the
+        /// grid then draws its last row at (empty when it draws none).
+        /// </summary>
+        public static System.Drawing.Rectangle ScrollToLastRow(DataGridView grid)
+        {
+            System.Drawing.Rectangle last = System.Drawing.Rectangle.Empty;
+            grid.CellPainting += (s, e) => last = e.RowIndex == grid.Rows.Count - 1 ? e.CellBounds : last;
+            VScrollBar bar = grid.Controls.OfType<VScrollBar>().Single();
+            for (int i = 0; i < 5 && WaitUntil(() => bar.Visible, 2000); i++)
+            {
+                ClickAt(bar, new System.Drawing.Point(bar.Width / 2, bar.Height - bar.Width / 2));
+            }
+            WaitUntil(() => !last.IsEmpty, 2000);
+            return last;
+        }
+
         /// <summary>Pumps the UI thread's messages until the condition holds; false on timeout.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMilliseconds = 15000)
         {

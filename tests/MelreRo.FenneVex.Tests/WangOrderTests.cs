@@ -155,6 +155,34 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void EveryRowOfAPageCanBeScrolledTo()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            Assert.InRange(ScrollToLastRow(Orders).Bottom, 1, Orders.ClientSize.Height);
+        }
+
+        [Fact]
+        public void StoresShowEvenWhenTheyComeBackWhileTheSettingsOpen()
+        {
+            OpenForm();
+            WaitForOrders(17);
+            SettingFrm setting = new SettingFrm(new TestAppContext(_host));
+            // A busy machine: the store list comes back before the form's window is finished.
+            setting.Load += (s, e) => System.Threading.Thread.Sleep(500);
+            setting.Show(_form);
+            FlowLayoutPanel stores = Field<FlowLayoutPanel>(setting, "flowLayoutStores");
+            Assert.True(WaitUntil(() => stores.Controls.Count == 2));
+            int drawn = 0;
+            foreach (Control store in stores.Controls)
+            {
+                store.Paint += (s, e) => drawn++;
+                store.Invalidate();
+            }
+            Assert.True(WaitUntil(() => drawn >= 2, 3000));
+        }
+
+        [Fact]
         public void SettingsSetPidAndStoreAndTheListReloads()
         {
             AnswerMessageBoxes();
@@ -272,6 +300,25 @@ namespace MelreRo.FenneVex.Tests
             Assert.True(WaitUntil(() => LabelText("labtotalrefundmoney") == "当日退款金额：" + TodaySum("wangOrderRefunds", "gmt_refund_pay", "refund_fee").ToString("f2")), LabelText("labtotalrefundmoney"));
             Assert.Equal(56m, WangOrderService.Instance.GetOrderRecord(Pid, ShopId, "KB10010002").Refund_fee);
             OpenRefund("KB10010002", 1);
+        }
+
+        [Fact]
+        public void RefundHoldsTheDishesQuantitiesAndAmountTheDialogShows()
+        {
+            AnswerMessageBoxes();
+            OpenForm();
+            WangOrderRefundFrm refund = OpenRefund("KB10010017", 3);
+            DataGridView dishes = Field<DataGridView>(refund, "dgvOrderList");
+            Rectangle untick = dishes.GetCellDisplayRectangle(0, 2, false), minus = dishes.GetCellDisplayRectangle(2, 1, false);
+            ClickAt(dishes, new Point(untick.X + untick.Width / 2, untick.Y + untick.Height / 2));
+            ClickAt(dishes, new Point(minus.X + minus.Width / 2, minus.Y + minus.Height / 2));
+            Assert.Equal("60.00", Field<TextBox>(refund, "txtBoxPrice").Text);
+            Field<TextBox>(refund, "txtBoxPsw").Text = "888888";
+            Call(refund, "lblSave_Click", null, EventArgs.Empty);
+
+            Assert.True(WaitUntil(() => refund.IsDisposed));
+            Assert.Equal(60m, (decimal)ServerOrder("KB10010017")["refund_fee"]);
+            Assert.Equal(new[] { 1, 1, 0 }, ServerOrder("KB10010017")["details"].Select(d => (int)d["refund_num"]));
         }
 
         [Fact]
