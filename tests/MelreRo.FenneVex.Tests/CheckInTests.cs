@@ -172,7 +172,7 @@ namespace MelreRo.FenneVex.Tests
             card.Text = "80010001";
             foreach (int msg in new[] { 0x100, 0x102 }) // WM_KEYDOWN, WM_CHAR: Enter as the keyboard sends it
             {
-                Call(card, "WndProc", Message.Create(card.Handle, msg, (IntPtr)13, IntPtr.Zero));
+                SendMessage(card, msg, 13, 0);
             }
             Assert.False(Field<bool>(form, "_isSwingCardLock"));
             Assert.True(WaitUntil(() => Field<Label>(search, "lblResult").Text.Contains("张伟")));
