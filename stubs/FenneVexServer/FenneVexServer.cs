@@ -263,14 +263,20 @@ namespace FenneVexServer
             return new JObject { ["total"] = all.Count, ["list"] = new JArray(all.Skip((pageNo - 1) * pageSize).Take(pageSize).Select(i => i.DeepClone())) };
         }
 
+        private readonly HashSet<string> _anchoredTables = new HashSet<string>();
+
         /// <summary>
-        /// Seed times under the limit count in seconds from now (a seed order that arrives 90 s
-        /// later): they become absolute times.
+        /// Seed times under the limit in the tables count in seconds from the first call for
+        /// them (a seed order that arrives 90 s later): they become absolute times then, once.
         /// </summary>
-        public static void AnchorSeedTimes(IEnumerable<JObject> items, string[] fields, int limit)
+        private void AnchorSeedTimes(string[] tables, string[] fields, int limit)
         {
+            if (!_anchoredTables.Add(string.Join(",", tables)))
+            {
+                return;
+            }
             int start = Now();
-            foreach (JObject item in items)
+            foreach (JObject item in tables.SelectMany(Table).OfType<JObject>())
             {
                 foreach (string field in fields)
                 {

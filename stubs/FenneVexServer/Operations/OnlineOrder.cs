@@ -14,15 +14,9 @@ namespace FenneVexServer
     /// </summary>
     public partial class FenneVexServer
     {
-        private bool _onlineTimesSet;
-
         private JArray OnlineTable(string name)
         {
-            if (!_onlineTimesSet)
-            {
-                _onlineTimesSet = true;
-                AnchorSeedTimes(Table("onlineOrders").Concat(Table("onlineOrderCalls")).OfType<JObject>(), new[] { "time", "calltime" }, 100000000);
-            }
+            AnchorSeedTimes(new[] { "onlineOrders", "onlineOrderCalls" }, new[] { "time", "calltime" }, 100000000);
             return Table(name);
         }
 

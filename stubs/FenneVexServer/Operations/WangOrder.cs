@@ -14,8 +14,6 @@ namespace FenneVexServer
     /// </summary>
     public partial class FenneVexServer
     {
-        private bool _wangOrderTimesSet;
-
         /// <summary>The store's visible orders; refuses a store that isn't the pid's (pid null: any).</summary>
         private IEnumerable<JObject> WangOrders(string pid, string shopId)
         {
@@ -23,11 +21,7 @@ namespace FenneVexServer
             {
                 throw new ApiException(NotFound, "门店不存在");
             }
-            if (!_wangOrderTimesSet)
-            {
-                _wangOrderTimesSet = true;
-                AnchorSeedTimes(Table("wangOrders").Concat(Table("wangOrderRefunds")).Cast<JObject>(), new[] { "gmt_create", "gmt_payment", "gmt_refund_pay" }, 1000000000);
-            }
+            AnchorSeedTimes(new[] { "wangOrders", "wangOrderRefunds" }, new[] { "gmt_create", "gmt_payment", "gmt_refund_pay" }, 1000000000);
             int now = Now();
             return Table("wangOrders").Cast<JObject>().Where(o => (string)o["shop_id"] == shopId && (int)o["gmt_create"] <= now);
         }

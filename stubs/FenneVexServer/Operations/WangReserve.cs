@@ -12,15 +12,9 @@ namespace FenneVexServer
     /// </summary>
     public partial class FenneVexServer
     {
-        private bool _wangReserveTimesSet;
-
         private IEnumerable<JToken> WangReserveOrders()
         {
-            if (!_wangReserveTimesSet)
-            {
-                _wangReserveTimesSet = true;
-                AnchorSeedTimes(Table("wangReserveOrders").Cast<JObject>(), new[] { "gmt_create" }, 1000000000);
-            }
+            AnchorSeedTimes(new[] { "wangReserveOrders" }, new[] { "gmt_create" }, 1000000000);
             int now = Now();
             return Table("wangReserveOrders").Where(o => long.Parse((string)o["gmt_create"]) <= now);
         }
