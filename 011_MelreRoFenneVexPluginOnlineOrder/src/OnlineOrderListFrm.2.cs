@@ -33,13 +33,13 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
 
                 // For group-buy orders the date filter is hidden and the search button moves 89 px
                 // left, from 581 to 492, into the space the date controls used. Other types
-                // restore that layout. Designer pixels, scaled as the form was for its font.
+                // restore that layout.
                 if (_orderType == OnlineOrderTypeEnum.OnlineBargain)
                 {
                     this.InvokeAction(() =>
                     {
                         btnQuick.Visible = true;
-                        this.btnSearch.Location = new Point((int)(492 * CurrentAutoScaleDimensions.Width / 7), 2);
+                        this.btnSearch.Location = DesignerPoint(492, 2);
                         lblSeachData.Visible = false;
                         this.dtpSeachData.Visible = false;
                     });
@@ -49,7 +49,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     this.InvokeAction(() =>
                     {
                         btnQuick.Visible = false;
-                        this.btnSearch.Location = new Point((int)(581 * CurrentAutoScaleDimensions.Width / 7), 2);
+                        this.btnSearch.Location = DesignerPoint(581, 2);
                         lblSeachData.Visible = true;
                         this.dtpSeachData.Visible = true;
                     });

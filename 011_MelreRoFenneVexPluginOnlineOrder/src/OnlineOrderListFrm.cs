@@ -545,6 +545,15 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         }
 
         /// <summary>
+        /// A point in the designer's pixels (7 px per character of the form's font), scaled as the
+        /// form was for its font.
+        /// </summary>
+        private Point DesignerPoint(int x, int y)
+        {
+            return new Point((int)(x * CurrentAutoScaleDimensions.Width / 7), y);
+        }
+
+        /// <summary>
         /// 菜单点击进队
         /// </summary>
         /// <param name="typeName"></param>
@@ -556,19 +565,18 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             }
             var typeNum = string.Empty;
             // The group-buy tab has no date filter and shows the quick-check button instead. The
-            // search button moves 89 px left to close the gap. The pixels are the designer's (7 px
-            // per character of the form's font) and are scaled as the form was for its font.
+            // search button moves 89 px left to close the gap.
             if (typeName != "grouponorder")
             {
                 btnQuick.Visible = false;
-                btnSearch.Location = new Point((int)(581 * CurrentAutoScaleDimensions.Width / 7), 2);
+                btnSearch.Location = DesignerPoint(581, 2);
                 lblSeachData.Visible = true;
                 dtpSeachData.Visible = true;
             }
             else
             {
                 btnQuick.Visible = true;
-                btnSearch.Location = new Point((int)(492 * CurrentAutoScaleDimensions.Width / 7), 2);
+                btnSearch.Location = DesignerPoint(492, 2);
                 lblSeachData.Visible = false;
                 dtpSeachData.Visible = false;
             }
