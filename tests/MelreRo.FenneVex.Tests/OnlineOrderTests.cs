@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Media;
+using System.Reflection;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Plugin.OnlineOrder;
@@ -35,10 +36,18 @@ namespace MelreRo.FenneVex.Tests
             _boxTimer.Start();
         }
 
+        /// <summary>
+        /// Disposing the form turns its background sync off, but its loop notices only when it wakes
+        /// from its 15 s sleep; until then it holds the static lock that the next test's form waits on
+        /// for its first round. So the test ends when the loop does.
+        /// </summary>
         public override void Dispose()
         {
             _boxTimer.Dispose();
             base.Dispose();
+            object syncLock = typeof(OnlineOrderListFrm).GetField("_isLock", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.True(System.Threading.Monitor.TryEnter(syncLock, 60000));
+            System.Threading.Monitor.Exit(syncLock);
         }
 
         protected BaseForm Open()
