@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Media;
-using System.Reflection;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Plugin.OnlineOrder;
@@ -36,19 +35,18 @@ namespace MelreRo.FenneVex.Tests
             _boxTimer.Start();
         }
 
-        /// <summary>
-        /// Disposing the form turns its background sync off, but its loop notices only when it wakes
-        /// from its 15 s sleep; until then it holds the static lock that the next test's form waits on
-        /// for its first round. So the test ends when the loop does.
-        /// </summary>
         public override void Dispose()
         {
             _boxTimer.Dispose();
             base.Dispose();
-            object syncLock = typeof(OnlineOrderListFrm).GetField("_isLock", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-            Assert.True(System.Threading.Monitor.TryEnter(syncLock, 60000));
-            System.Threading.Monitor.Exit(syncLock);
         }
+
+        /// <summary>
+        /// How long the first background sync can take to reach the local store: the previous
+        /// test's form keeps the static sync lock until its loop wakes from its 15 s sleep (and
+        /// finishes a round it is in), then this form's first round runs.
+        /// </summary>
+        protected const int FirstSyncTimeout = 90000;
 
         protected BaseForm Open()
         {
@@ -103,7 +101,7 @@ namespace MelreRo.FenneVex.Tests
         /// <summary>Opens the tab (as its click does) once the background sync has the order in the local store.</summary>
         protected void ShowTab(BaseForm form, string tag, string orderId)
         {
-            Assert.True(WaitUntil(() => LocalStore().Contains(orderId), 40000));
+            Assert.True(WaitUntil(() => LocalStore().Contains(orderId), FirstSyncTimeout));
             Call(form, "Uc_Click", Tab(form, tag), EventArgs.Empty);
             Assert.True(WaitUntil(() => Row(form, orderId) != null));
         }
@@ -162,7 +160,7 @@ namespace MelreRo.FenneVex.Tests
                 AddOrder("T" + (900 + i), "waimai", now - 100 + i);
             }
             BaseForm form = Open();
-            Assert.True(WaitUntil(() => LocalStore().Contains("T911"), 40000));
+            Assert.True(WaitUntil(() => LocalStore().Contains("T911"), FirstSyncTimeout));
             lock (Server.Sync)
             {
                 Order("T911")["din_status"] = 1;
@@ -228,7 +226,7 @@ namespace MelreRo.FenneVex.Tests
                 AddOrder("T" + (900 + i), "waimai", now - 100 + i);
             }
             BaseForm form = Open();
-            Assert.True(WaitUntil(() => LocalStore().Contains("T911"), 40000));
+            Assert.True(WaitUntil(() => LocalStore().Contains("T911"), FirstSyncTimeout));
             lock (Server.Sync)
             {
                 Order("T911")["din_status"] = 1;
