@@ -55,6 +55,17 @@ namespace MelreRo.FenneVex.Tests
             return form;
         }
 
+        /// <summary>Places take-out orders T900 to T911 (T911 the newest) on the back-end, then opens the form.</summary>
+        protected BaseForm OpenWithTwelveTakeoutOrders()
+        {
+            int now = FenneVexServer.FenneVexServer.Now();
+            for (int i = 0; i < 12; i++)
+            {
+                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
+            }
+            return Open();
+        }
+
         protected JObject Order(string orderId)
         {
             lock (Server.Sync)
@@ -154,12 +165,7 @@ namespace MelreRo.FenneVex.Tests
         [Fact]
         public void OrderListPagesThroughTheLocalStoreWithStatusesFromTheBackEnd()
         {
-            int now = FenneVexServer.FenneVexServer.Now();
-            for (int i = 0; i < 12; i++)
-            {
-                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
-            }
-            BaseForm form = Open();
+            BaseForm form = OpenWithTwelveTakeoutOrders();
             Assert.True(WaitUntil(() => LocalStore().Contains("T911"), FirstSyncTimeout));
             lock (Server.Sync)
             {
@@ -203,12 +209,7 @@ namespace MelreRo.FenneVex.Tests
         [Fact]
         public void ASearchFromPageTwoShowsTheFirstPageOfMatches()
         {
-            int now = FenneVexServer.FenneVexServer.Now();
-            for (int i = 0; i < 12; i++)
-            {
-                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
-            }
-            BaseForm form = Open();
+            BaseForm form = OpenWithTwelveTakeoutOrders();
             ShowTab(form, "takeoutorder", "T911");
             Call(form, "lblNumClick", Field<Label>(form, "lblNum2"), EventArgs.Empty);
             Assert.True(WaitUntil(() => Row(form, "T900") != null));
@@ -220,12 +221,7 @@ namespace MelreRo.FenneVex.Tests
         [Fact]
         public void EveryShownOrderGetsItsStatusFromTheBackEnd()
         {
-            int now = FenneVexServer.FenneVexServer.Now();
-            for (int i = 0; i < 12; i++)
-            {
-                AddOrder("T" + (900 + i), "waimai", now - 100 + i);
-            }
-            BaseForm form = Open();
+            BaseForm form = OpenWithTwelveTakeoutOrders();
             Assert.True(WaitUntil(() => LocalStore().Contains("T911"), FirstSyncTimeout));
             lock (Server.Sync)
             {
