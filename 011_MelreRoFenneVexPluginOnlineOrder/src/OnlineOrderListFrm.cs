@@ -545,8 +545,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         }
 
         /// <summary>
-        /// A point in the designer's pixels (7 px per character of the form's font), scaled as the
-        /// form was for its font.
+        /// A point in the designer's pixels (7 px per character of the form's font): x is scaled as
+        /// the form was for its font's width, y stays as given.
         /// </summary>
         private Point DesignerPoint(int x, int y)
         {
