@@ -134,8 +134,13 @@ namespace MelreRo.FenneVex.Tests
                 if (dialog != null)
                 {
                     timer.Stop();
-                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = Path.Combine(OutputDir, "Sound", "kb_msg.wav");
-                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    // The folder first: Mono's dialog opens in the last folder it used (~/.mono/mwf_config), which may be gone.
+                    ComboBox fileName = dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "");
+                    Button open = dialog.Controls.OfType<Button>().First(b => b.Text == "Open");
+                    fileName.Text = Path.Combine(OutputDir, "Sound");
+                    open.PerformClick();
+                    fileName.Text = "kb_msg.wav";
+                    open.PerformClick();
                 }
             };
             timer.Start();
