@@ -29,6 +29,17 @@ namespace MelreRo.FenneVex.Tests
         protected readonly string StartupPath;
         private readonly DateTime _started = DateTime.Now;
 
+        /// <summary>
+        /// The forms' background loops that last as long as the process (011's badge refresh) keep
+        /// pool threads asleep for the rest of the run. Mono's pool adds a thread beyond its minimum
+        /// only after a wait that grows with the pool, so without a higher minimum the later tests'
+        /// tasks and the back-end stand-in's requests wait tens of seconds on a loaded machine.
+        /// </summary>
+        static TestBase()
+        {
+            ThreadPool.SetMinThreads(100, 100);
+        }
+
         protected TestBase()
         {
             StartupPath = Path.Combine(Path.GetTempPath(), "fennevex-tests", Guid.NewGuid().ToString("N"));
