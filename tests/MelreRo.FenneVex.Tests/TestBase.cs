@@ -27,7 +27,7 @@ namespace MelreRo.FenneVex.Tests
 
         protected readonly FenneVexServer.FenneVexServer Server;
         protected readonly string StartupPath;
-        private readonly DateTime _started = DateTime.Now;
+        private readonly HashSet<string> _earlierPdfs;
 
         /// <summary>
         /// The forms' background loops that last as long as the process (011's badge refresh) keep
@@ -42,6 +42,14 @@ namespace MelreRo.FenneVex.Tests
 
         protected TestBase()
         {
+            // Receipts an earlier test sent may still be in CUPS's queue: they are written out first,
+            // so that WaitForPrint reads only this test's.
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!string.IsNullOrEmpty(Output("lpstat", "-o")) && watch.ElapsedMilliseconds < 30000)
+            {
+                Thread.Sleep(100);
+            }
+            _earlierPdfs = new HashSet<string>(Directory.GetFiles(PdfDir, "*.pdf"));
             StartupPath = Path.Combine(Path.GetTempPath(), "fennevex-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(StartupPath);
             foreach (string file in Directory.GetFiles(Path.Combine(OutputDir, "Config")))
@@ -194,7 +202,7 @@ namespace MelreRo.FenneVex.Tests
         }
 
         /// <summary>
-        /// Text of the first PDF that CUPS wrote since the test began and that holds the text (and alsoText)
+        /// Text of the first PDF that CUPS wrote for this test and that holds the text (and alsoText)
         /// (read with pdftotext in drawing order: the receipts' Type 3 glyphs let its
         /// default layout move digits off their line); null when none appears in time.
         /// </summary>
@@ -203,9 +211,9 @@ namespace MelreRo.FenneVex.Tests
             string found = null;
             WaitUntil(() =>
             {
-                foreach (FileInfo pdf in new DirectoryInfo(PdfDir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= _started.AddSeconds(-1)))
+                foreach (FileInfo pdf in new DirectoryInfo(PdfDir).GetFiles("*.pdf").Where(f => !_earlierPdfs.Contains(f.FullName)))
                 {
-                    string content = PdfText(pdf.FullName);
+                    string content = Output("pdftotext", "-raw \"" + pdf.FullName + "\" -");
                     if (content != null && content.Contains(text) && content.Contains(alsoText))
                     {
                         found = content;
@@ -217,11 +225,12 @@ namespace MelreRo.FenneVex.Tests
             return found;
         }
 
-        private static string PdfText(string path)
+        /// <summary>What the command writes to its standard output; null when it fails.</summary>
+        private static string Output(string command, string arguments)
         {
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo("pdftotext", "-raw \"" + path + "\" -") { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+                ProcessStartInfo info = new ProcessStartInfo(command, arguments) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
                 info.StandardOutputEncoding = System.Text.Encoding.UTF8;
                 using (Process process = Process.Start(info))
                 {
