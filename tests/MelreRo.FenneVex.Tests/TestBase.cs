@@ -44,11 +44,7 @@ namespace MelreRo.FenneVex.Tests
         {
             // Receipts an earlier test sent may still be in CUPS's queue: they are written out first,
             // so that WaitForPrint reads only this test's.
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!string.IsNullOrEmpty(Output("lpstat", "-o")) && watch.ElapsedMilliseconds < 30000)
-            {
-                Thread.Sleep(100);
-            }
+            WaitUntil(() => string.IsNullOrEmpty(Output("lpstat", "-o")), 30000);
             _earlierPdfs = new HashSet<string>(Directory.GetFiles(PdfDir, "*.pdf"));
             StartupPath = Path.Combine(Path.GetTempPath(), "fennevex-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(StartupPath);
