@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Common;
@@ -16,13 +17,14 @@ namespace FenneVex
     /// <summary>
     /// The host's main window: one entry per plug-in found beside the program
     /// (MelreRo.FenneVex.Plugin.*.dll, or .exe for 009, every IPlugIn in it), a theme colour switch, the
-    /// shift handover, and the plug-in forms it has opened.
+    /// shift handover, the plug-in forms it has opened, and the last notice a plug-in sent it.
     /// </summary>
     public class HostForm : Form, IAppContext, IPluginFormHolder
     {
         private static readonly Color[] ThemeColors = { Color.FromArgb(41, 128, 185), Color.FromArgb(39, 174, 96), Color.FromArgb(192, 57, 43) };
         private readonly Dictionary<string, BaseForm> _pluginForms = new Dictionary<string, BaseForm>();
         private readonly FlowLayoutPanel _entries = new FlowLayoutPanel();
+        private readonly Label _notice = new Label { Dock = DockStyle.Bottom, Height = 48, ForeColor = Color.Red };
         private int _theme;
 
         public HostForm()
@@ -33,6 +35,7 @@ namespace FenneVex
             _entries.Dock = DockStyle.Fill;
             _entries.Padding = new Padding(12);
             Controls.Add(_entries);
+            Controls.Add(_notice);
             foreach (var plugIn in PlugIns)
             {
                 Button entry = new Button { Text = plugIn.Key, Size = new Size(120, 48), FlatStyle = FlatStyle.Flat, ForeColor = Color.White };
@@ -133,6 +136,19 @@ namespace FenneVex
                 prePay.Shown += (s, e) => prePay.AutoSure();
                 prePay.ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// Message 1132 carries a plug-in's notice (DatalParam, e.g. 011's call for service): it is
+        /// shown on the window at once, since the plug-in waits in SendMessage until it is handled.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 1132)
+            {
+                _notice.Text = ((MelreRo.FenneVex.Plugin.PrePay.DatalParam)Marshal.PtrToStructure(m.LParam, typeof(MelreRo.FenneVex.Plugin.PrePay.DatalParam))).Data;
+            }
+            base.WndProc(ref m);
         }
 
         private void PaintEntries()

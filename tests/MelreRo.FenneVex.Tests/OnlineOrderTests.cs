@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Media;
 using System.Windows.Forms;
+using FenneVex;
 using MelreRo.FenneVex.Application;
 using MelreRo.FenneVex.Plugin.OnlineOrder;
 using MelreRo.FenneVex.Plugin.OnlineOrder.Assist;
@@ -293,9 +294,13 @@ namespace MelreRo.FenneVex.Tests
             {
                 Server.Table("onlineOrderCalls").Add(new JObject { ["orderid"] = "F10003", ["tableno"] = "C1", ["calltime"] = FenneVexServer.FenneVexServer.Now() + 5, ["closed"] = false });
             }
-            BaseForm form = Open();
+            HostForm host = new HostForm();
+            host.Show();
+            BaseForm form = host.OpenPlugIn("OnlineOrder");
             Assert.True(WaitUntil(() => { lock (Server.Sync) { return (bool)Server.Table("onlineOrderCalls").Last()["closed"]; } }, 20000));
             Assert.True(WaitUntil(() => Field<SoundPlayer>(form, "_soundPlayer") != null && Field<SoundPlayer>(form, "_soundPlayer").SoundLocation.EndsWith("callservice.wav")));
+            Assert.Contains("订单号：F10003", TextOf(host));
+            Assert.Contains("桌号：C1", TextOf(host));
         }
 
         [Fact]
