@@ -25,6 +25,16 @@ namespace MelreRo.FenneVex.Tests
 
         protected OnlineOrderTestBase()
         {
+            // The list shows the day's orders (the date picker starts on today): the seed's orders,
+            // which count back from the start by up to 90 minutes, are kept within today after midnight.
+            int sinceMidnight = (int)(DateTime.Now - DateTime.Today).TotalSeconds;
+            lock (Server.Sync)
+            {
+                foreach (JObject order in Server.Table("onlineOrders").OfType<JObject>().Where(o => (int)o["time"] < -sinceMidnight))
+                {
+                    order["time"] = -sinceMidnight;
+                }
+            }
             _boxTimer.Tick += (s, e) =>
             {
                 foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
