@@ -146,7 +146,7 @@ namespace FenneVex
         {
             if (m.Msg == 1132)
             {
-                _notice.Text = ((MelreRo.FenneVex.Plugin.PrePay.DatalParam)Marshal.PtrToStructure(m.LParam, typeof(MelreRo.FenneVex.Plugin.PrePay.DatalParam))).Data;
+                _notice.Text = Marshal.PtrToStructure<MelreRo.FenneVex.Plugin.PrePay.DatalParam>(m.LParam).Data;
             }
             base.WndProc(ref m);
         }
