@@ -360,7 +360,7 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
                     PrinterSettings.StringCollection Printers = PrinterSettings.InstalledPrinters;
 
                     //是否有该打印机
-                    foreach (var item in Printers.Cast<string>().Where(printer => printer != "Fax" && printer != "Microsoft XPS Document Writer" && printer != "PDF-XChange 3.0"))
+                    foreach (var item in Printers.Cast<string>().Where(p => p != "Fax" && p != "Microsoft XPS Document Writer" && p != "PDF-XChange 3.0"))
                     {
                         this.cbPrinter.Items.Add(item);
                     }
