@@ -122,7 +122,7 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
     {
       Label lblEvent = sender as Label;
       // "..." is a gap, not a page, and clicking the current page does not reload.
-      if (lblEvent != null && lblEvent.Text != "..." && !this.currentPage.ToString().Equals(lblEvent.Text))
+      if (lblEvent != null && lblEvent.Text != "..." && !string.IsNullOrWhiteSpace(lblEvent.Text) && !this.currentPage.ToString().Equals(lblEvent.Text))
       {
         int pageNum = int.Parse(lblEvent.Text);
         this.LoadVerifyRecords(pageNum);
@@ -260,9 +260,14 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
         return;
       }
 
-      // A middle page enables every arrow but leaves the number labels as they were, so the
-      // current page is highlighted only if a label already shows it.
+      // A middle page enables every arrow and, unless a label already shows the current page,
+      // shifts the number labels so that it is shown.
       this.SetFormCtrEnabled(true, true, true, true);
+      if (!Array.Exists(new[] { this.lblNum1, this.lblNum2, this.lblNum3, this.lblNum4, this.lblNum5 }, lbl => lbl.Text == this.currentPage.ToString()))
+      {
+        this.SetPageNumNext();
+        this.SetPageNumPrev();
+      }
     }
 
     /// <summary>
