@@ -60,8 +60,9 @@ namespace MelreRo.FenneVex.Resources
         }
 
         /// <summary>
-        /// Text is drawn on a new Bitmap copy, so the cached image stays unchanged. callBack must
-        /// not be null, and it runs after drawing and before the Graphics is disposed.
+        /// Text is drawn on a new Bitmap copy, which is returned, so the cached image stays
+        /// unchanged. callBack must not be null, and it runs after drawing and before the Graphics
+        /// is disposed.
         /// </summary>
         public static Image GetImageAddWordCallBack(string imageName, string word, ImagePosition position, int Padding, Action callBack)
         {
@@ -98,7 +99,8 @@ namespace MelreRo.FenneVex.Resources
                 Font crFont;
                 float xPosOfWm;
                 float yPosOfWm;
-                Graphics gp = SetGraphics(word, position, Padding, new Bitmap(image), out strformat, out semiTransBrush, out crFont, out xPosOfWm, out yPosOfWm);
+                image = new Bitmap(image);
+                Graphics gp = SetGraphics(word, position, Padding, (Bitmap)image, out strformat, out semiTransBrush, out crFont, out xPosOfWm, out yPosOfWm);
                 gp.DrawString(word, crFont, semiTransBrush, new PointF(xPosOfWm + 1, yPosOfWm + 1), strformat);
                 callBack();
                 gp.Dispose();

@@ -40,7 +40,7 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
-        public void TextIsDrawnOnTheGivenImageAndOnTheCachedOne()
+        public void TextIsDrawnOnTheGivenImageAndOnACopyOfTheCachedOne()
         {
             Bitmap blank = new Bitmap(200, 80);
             Bitmap drawn = ImagesContainer.AddWord(blank, " 5 ", ImagePosition.Center, 0);
@@ -50,7 +50,7 @@ namespace MelreRo.FenneVex.Tests
             bool called = false;
             Image cached = ImagesContainer.GetImageAddWordCallBack("keyboard.png", "12.00", ImagePosition.BottomMiddle, 2, () => called = true);
             Assert.True(called);
-            Assert.Same(ImagesContainer.GetImage("keyboard.png"), cached);
+            Assert.NotSame(ImagesContainer.GetImage("keyboard.png"), cached);
         }
 
         private static Color FirstPaintedPixel(Bitmap bitmap)
