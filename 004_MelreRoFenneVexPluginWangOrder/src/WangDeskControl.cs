@@ -101,6 +101,8 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
 
         void WangDeskControl_Disposed(object sender, EventArgs e)
         {
+            WangOrderService.Instance.OnDeskUpdateCompeleted -= new EventHandler<WangDeskUpdateArg>(Instance_OnDeskUpdateCompeleted);
+            ColorService.Instance.OnAppColorChanged -= new EventHandler(Instance_OnAppColorChanged);
             StopUpdateStatus();
         }
 
