@@ -362,6 +362,16 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
         {
             //移除监听
             WangOrderService.Instance.OnConfigChanged -= Instance_OnConfigChanged;
+            ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
+            WangOrderService.Instance.OnOrderRecordLoadCompeleted -= Instance_OnOrderRecordLoadCompeleted;
+            WangOrderService.Instance.OnOrderTotalMoneyLoadCompeleted -= Instance_OnOrderTotalMoneyLoadCompeleted;
+            WangOrderService.Instance.OnOrderTotalRefundMoneyLoadCompeleted -= Instance_OnOrderTotalRefundMoneyLoadCompeleted;
+            WangOrderService.Instance.OnOrderRecordUpdateCompeleted -= Instance_OnOrderRecordUpdateCompeleted;
+            WangOrderService.Instance.OnOrderRefreshCompeleted -= Instance_OnOrderRefreshCompeleted;
+            WangOrderService.Instance.OnDeskListLoadCompeleted -= Instance_OnDeskListLoadCompeleted;
+            WangOrderService.Instance.OnDeskUpdateCompeleted -= Instance_OnDeskUpdateCompeleted;
+            WangOrderService.Instance.OnRefundRecordLoadCompeleted -= Instance_OnRefundRecordLoadCompeleted;
+            WangOrderService.Instance.OnRefundCompeleted -= Instance_OnRefundCompeleted;
 
             //终止监视
             StopMonitorOrder();
