@@ -62,6 +62,11 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
             //
             WangOrderService.Instance.OnRefundLoadCompeleted += Instance_OnRefundLoadCompeleted;
+            this.FormClosed += (s, e) =>
+            {
+                ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
+                WangOrderService.Instance.OnRefundLoadCompeleted -= Instance_OnRefundLoadCompeleted;
+            };
 
             //将框都显示出来
             Win32Utils.SendMessage(this.hWnd, 1133, 0, 0);
