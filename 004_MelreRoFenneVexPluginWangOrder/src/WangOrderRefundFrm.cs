@@ -400,10 +400,13 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             }
             else
             {
-                lblLoading.Visible = false;
-                chkBoxAll.Checked = false;
-                lblSave.Enabled = false;
-                LFMessageBox.Show("可退记录数据加载失败！");
+                InvokeAction(() =>
+                {
+                    lblLoading.Visible = false;
+                    chkBoxAll.Checked = false;
+                    lblSave.Enabled = false;
+                    LFMessageBox.Show("可退记录数据加载失败！");
+                });
             }
             // Marks the load as finished, so a later LoadRefundList has nothing to abort.
             threadLoadRefund = null;
@@ -648,8 +651,11 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
                 }
                 this.Enabled = true;
             }
-            catch
+            catch (Exception ex)
             {
+                WangOrderService.Instance.OnRefundCompeleted -= Instance_OnRefundCompeleted;
+                LogUtil.ErrorLog(string.Empty, ex);
+                LFMessageBox.Show(ex.Message);
                 this.Enabled = true;
             }
         }
