@@ -121,9 +121,9 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             Size sizelbl = this.lblContent.Size;
             // This centres the label in the designer size of midPanel, 340x90, not the docked
             // size. For example, a 200x19 label goes to (70,35). MaximumSize wraps text at 300
-            // wide. Text taller than 90 gives a negative Y.
+            // wide. Text taller than 90 is placed at the top.
             Size result = size - sizelbl;
-            this.lblContent.Location = new Point(result.Width / 2, result.Height / 2);
+            this.lblContent.Location = new Point(result.Width / 2, Math.Max(0, result.Height / 2));
         }
 
         /// <summary>
@@ -353,6 +353,17 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
         {
             InitControlColor();
         }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            ColorService.Instance.OnAppColorChanged -= new EventHandler(Instance_OnAppColorChanged);
+            if (this.Visible)
+            {
+                ColorService.Instance.OnAppColorChanged += new EventHandler(Instance_OnAppColorChanged);
+                InitControlColor();
+            }
+        }
         /// <summary>
         /// 必须的设计器变量。
         /// </summary>
@@ -364,6 +375,10 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                ColorService.Instance.OnAppColorChanged -= new EventHandler(Instance_OnAppColorChanged);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
