@@ -180,6 +180,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
             // 
             this.txtPwd.Location = new System.Drawing.Point(81, 99);
             this.txtPwd.Name = "txtPwd";
+            this.txtPwd.UseSystemPasswordChar = true;
             this.txtPwd.Size = new System.Drawing.Size(257, 21);
             this.txtPwd.TabIndex = 6;
             // 
