@@ -481,7 +481,7 @@ namespace AutoUpdater
         void CompleteTask()
         {
             _stepStatus = UpdateStatusEnum.Success;
-            if (_finishedQueue.Count == _reqQueue.Count)
+            if (_finishedQueue.Count > 0 && _reqQueue.Count == 0)
             {
                 InvokeAction(() =>
                 {
@@ -491,6 +491,15 @@ namespace AutoUpdater
                 });
                 Thread.Sleep(1000);
                 InvokeAction(Exit);
+            }
+            else
+            {
+                InvokeAction(() =>
+                {
+                    SetPanelStatus(false, true, false);
+                    lblUpdateMsg.Text = "提示：程序升级失败，请稍后重试！";
+                    SetBtnStatus(false, true, false, false);
+                });
             }
         }
         void UnZipFile(FileItem fileItem = null)

@@ -95,7 +95,9 @@ namespace MelreRo.FenneVex.Tests
             Release["file_md5"] = FenneVexServer.FenneVexServer.Md5("another zip");
             Install();
             Process updater = Run("AutoUpdater.exe");
-            Assert.True(updater.WaitForExit(30000));
+            Assert.True(WaitUntil(() => Release["downloads"] != null, 30000));
+            // it stays open to say the update failed, rather than that the program is up to date
+            Assert.False(updater.WaitForExit(8000));
             Assert.Equal(1, (int)Release["downloads"]);
             Assert.False(File.Exists(Path.Combine(StartupPath, "UpdateNotes.txt")));
         }
