@@ -116,11 +116,12 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
 
         /// <summary>
         /// Tells scanner input from typing by the gap between keystrokes; KeyPreview lets the form
-        /// see keys before the focused text box does. Keys typed into the search overlay are left to it.
+        /// see keys before the focused text box does. Keys typed into the search overlay are left to
+        /// it, and none start a lookup while the permission notice covers the form.
         /// </summary>
         private void CheckInFrm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (this.plMaskContainer.Visible) return;
+            if (this.plMaskContainer.Visible || this.pnlPersionMaker.Visible) return;
             var key = (int)e.KeyChar;
             var localTime = DateTime.Now;
             var intervalTime = localTime.Subtract(_startDt);
@@ -223,6 +224,11 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             {
                 // Reading Exception marks a fault as observed.
                 var ex = t.Exception;
+                LogUtil.ErrorLog(string.Empty, ex);
+                this.InvokeAction(() =>
+                {
+                    this.SetSwingCardStatusLock(false);
+                });
             }, TaskContinuationOptions.OnlyOnFaulted).ContinueWith(t =>
             {
                 t.Dispose();
@@ -344,6 +350,10 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
                     // Remarks wrap after 31 characters. Example: 40 characters show as 31 + line
                     // break + 9. From 62 characters on, the second line is cut to 29 and ends in
                     // "...", so 80 characters show 60 plus "...".
+                    if (model.Remarks == null)
+                    {
+                        return;
+                    }
                     if (model.Remarks.Length >= 31 && model.Remarks.Length <= 62)
                     {
                         lblUserRemark.Text = model.Remarks.Substring(0, 31) + "\r\n" + model.Remarks.Substring(31);
@@ -377,8 +387,17 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
                 }
                 
                
-                // Each card type hides the rows that do not apply to it. Types "1" and "2" move
-                // the shop and swipe-time rows up into the freed space.
+                // Every row is first shown in its designer place. Each card type then hides the
+                // rows that do not apply to it. Types "1" and "2" move the shop and swipe-time rows
+                // up into the freed space.
+                lblAvailPeriodsTitle.Visible = lblAvailPeriods.Visible = true;
+                lblCardExpiredateTitle.Visible = lblCardExpiredate.Visible = true;
+                lblExpiredaysTitle.Visible = lblExpiredays.Visible = true;
+                lblAvailTimesTitle.Visible = lblAvailTimes.Visible = true;
+                label10.Location = new Point(399, 157);
+                lblBelongShop.Location = new Point(464, 157);
+                label8.Location = new Point(416, 181);
+                lblSwingTime.Location = new Point(464, 181);
                 switch (model.Cardtype)
                 {
                     case "1":
