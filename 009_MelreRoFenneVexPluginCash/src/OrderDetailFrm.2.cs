@@ -207,7 +207,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     orderItem.Reason = reason;
                     if (orderItem.CouponDiscount != float.Parse("0") && orderItem.CouponDiscount > float.MinValue)
                     {
-                        orderItem.Pri_Paymoney = float.Parse(Convert.ToDecimal(orderItem.PayMoney - orderItem.RefundMoney).ToString("F2"));
+                        orderItem.Pri_Paymoney = float.Parse(Convert.ToDecimal(orderItem.PayMoney - oldRefundMoney - orderItem.RefundMoney).ToString("F2"));
                     }
                     else
                     {
