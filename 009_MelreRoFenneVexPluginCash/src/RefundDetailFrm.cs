@@ -561,18 +561,18 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     // alone. A non-numeric auth_mid makes int.Parse throw.
                     if (f.auth_mid == null || string.IsNullOrEmpty(f.auth_mid) || int.Parse(f.auth_mid.ToString()) == 0 || f.auth_mid.ToString() == f.mid.ToString())
                     {//非授权退款
-                        dynamic operatorStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.mid.ToString()).Data as List<Object>).FirstOrDefault();
-                        dgvTBCell.Value = operatorStaff.username;
+                        dynamic operatorStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.mid.ToString()).Data as List<Object>)?.FirstOrDefault();
+                        dgvTBCell.Value = operatorStaff?.username;
                     }
                     else
                     {
                         //授权退款
-                        dynamic operatorStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.mid.ToString()).Data as List<Object>).FirstOrDefault();
-                        dynamic authStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.auth_mid.ToString()).Data as List<Object>).FirstOrDefault();
+                        dynamic operatorStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.mid.ToString()).Data as List<Object>)?.FirstOrDefault();
+                        dynamic authStaff = (_userService.GetMer_staff("mer.staff", GlobalCacheService.Instance.ProgramConfig.Key, f.auth_mid.ToString()).Data as List<Object>)?.FirstOrDefault();
                         // The text shows the authoriser's name, then "授权", then the operator's
                         // name. For example, mid 12 with auth_mid 34 shows the name of staff 34
                         // followed by 授权 and the name of staff 12.
-                        dgvTBCell.Value = authStaff.username + "授权" + operatorStaff.username;
+                        dgvTBCell.Value = authStaff?.username + "授权" + operatorStaff?.username;
 
                     }
                     dgvRow.Cells.Add(dgvTBCell);
