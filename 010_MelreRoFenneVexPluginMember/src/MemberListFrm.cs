@@ -238,6 +238,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             // "查看" or "消费". Columns 0, 1 and 7 are the id, card number and status, in
             // BindCtrSource's column order.
             var lvCurPoint = this.dgvDataList.CurrentCell.Value;
+            if (lvCurPoint == null) return;
             int index = this.GetCurrentRow().Index;
             string id = this.dgvDataList.Rows[index].Cells[0].Value.ToString();
             string cardNum = this.dgvDataList.Rows[index].Cells[1].Value.ToString();
@@ -256,6 +257,7 @@ namespace MelreRo.FenneVex.Plugin.Member
         private void dgvDataList_SelectionChanged(object sender, EventArgs e)
         {
             // A row without an id keeps no selection.
+            if (GetCurrentRow() == null) return;
             var idValue = GetCurrentRow().Cells[0].Value;
             if (idValue == null)
             {
@@ -415,6 +417,7 @@ namespace MelreRo.FenneVex.Plugin.Member
 
         private void SetActionCode(string code = "")
         {
+            if (this._menuActQueue == null) return;
             this._menuActQueue.Enqueue(code);
         }
 
@@ -579,7 +582,16 @@ namespace MelreRo.FenneVex.Plugin.Member
                     this.SetSearchStatusLock();
                 });
             })
-                .ContinueWith(t => { var error = t.Exception; }, TaskContinuationOptions.OnlyOnFaulted)
+                .ContinueWith(t =>
+                {
+                    var error = t.Exception;
+                    LogUtil.ErrorLog(string.Empty, error);
+                    this.InvokeAction(() =>
+                    {
+                        this.SetMaskLayerVisible();
+                        this.SetSearchStatusLock();
+                    });
+                }, TaskContinuationOptions.OnlyOnFaulted)
                 .ContinueWith(t => { t.Dispose(); });
         }
 
