@@ -590,13 +590,16 @@ namespace MelreRo.FenneVex.Plugin.Member
                     });
                     GlobalCacheService.Instance.ProgramConfig.UseSingleVoucher = supp_payEnterInit;//是否支持回车确定.
                     // Keeps the lock held for half a second after the result message is shown. On
-                    // success the lock is released before DialogResult is set, so the form closes
-                    // after it.
+                    // success the lock stays held while DialogResult is set, so the form closes
+                    // with it held.
                     System.Threading.Thread.Sleep(500);
-                    InvokeAction(() =>
-                   {
-                       SetLockStatus(false);
-                   });
+                    if (!rspModel)
+                    {
+                        InvokeAction(() =>
+                       {
+                           SetLockStatus(false);
+                       });
+                    }
                     if (rspModel)
                     {
                         InvokeAction(() =>
