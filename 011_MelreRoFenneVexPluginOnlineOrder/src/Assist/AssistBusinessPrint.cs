@@ -41,10 +41,13 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Assist
             InitStyle();
             InitEvent();
             InitControlColor();
-            // The handler stays attached to the ColorService singleton and runs on every theme
-            // change. It repaints only the controls listed in InitControlColor.
+            // The handler stays attached to the ColorService singleton until the form is disposed
+            // and runs on every theme change. It repaints only the controls listed in
+            // InitControlColor.
             ColorService.Instance.OnAppColorChanged +=
                 Instance_OnAppColorChanged;
+            Disposed += (sender, args) =>
+                ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             InitFormStyle(appContext);
             InitFoodCheckAction();
             InitWaiMaiCheckAction();
