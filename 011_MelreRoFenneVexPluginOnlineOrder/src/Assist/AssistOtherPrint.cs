@@ -41,9 +41,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Assist
             InitStyle();
             InitEvent();
             InitControlColor();
-            // The handler stays attached to the shared ColorService for as long as that event
-            // source holds it.
+            // The handler stays attached to the shared ColorService until this form is disposed.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            Disposed += (sender, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             InitFormStyle(appContext);
             InitFoodCheckAction();
             InitWaiMaiCheckAction();
