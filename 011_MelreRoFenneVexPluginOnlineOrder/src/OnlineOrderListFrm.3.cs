@@ -202,6 +202,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             cmsRight.Items.AddRange(lstltms.ToArray());
             cmsRight.Name = "cmsRightLvColumn";
             cmsRight.Size = new System.Drawing.Size(125, 48);
+            pnlHeader.ContextMenuStrip = cmsRight;
         }
 
         /// <summary>
@@ -372,7 +373,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 }
             }
             // The mask is shown before the background fetch starts. The success path is expected
-            // to clear it, since the continuation here only observes failures.
+            // to clear it, and the continuation here clears it on failure.
             SetMaskLayerInfo(true, false);
 
             // The status is fetched off the UI thread. The fault-only continuation reads Exception
@@ -382,6 +383,10 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             var handleError = t.ContinueWith(t1 =>
             {
                 var aggregateEx = t1.Exception;
+                InvokeAction(() =>
+                {
+                    SetMaskLayerInfo(false, true);
+                });
             }, TaskContinuationOptions.OnlyOnFaulted);
             var cleanup = handleError.ContinueWith(t1 =>
             {
