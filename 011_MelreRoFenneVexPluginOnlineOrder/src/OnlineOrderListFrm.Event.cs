@@ -754,6 +754,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             }
         }
 
+        private int _playLoopVersion;
+
         /// <summary>
         /// 自动播放
         /// </summary>
@@ -766,6 +768,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 return;
             }
             _isPlayOrderStatus = true;
+            int loopVersion = Interlocked.Increment(ref _playLoopVersion);
             Task.Factory.StartNew(() =>
             {
                 while (true)
@@ -778,9 +781,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                     }
                     // The setting is read again on every pass, so turning it off ends the loop.
                     isPlaySong = MelreRo.FenneVex.Application.GlobalCacheService.Instance.OnlineOrderPrintConfig.IsPlaySong;
-                    // Checked on every pass, so message 301 or 601 stops the loop within about 2
-                    // s.
-                    if (!this._isStartAutoUpdate || !_isPlayOrderStatus)
+                    // Checked on every pass, so message 301 or 601, or a newer start, stops the
+                    // loop within about 2 s.
+                    if (!this._isStartAutoUpdate || !_isPlayOrderStatus || loopVersion != Thread.VolatileRead(ref _playLoopVersion))
                     {
                         break;
                     }
