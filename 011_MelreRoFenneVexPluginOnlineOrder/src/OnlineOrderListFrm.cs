@@ -174,7 +174,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             #region 是否有线上功能
 
             var jsonStr = GlobalCacheService.Instance.OnlineOrderPrintConfig.OrderTypeJson;
-            var dicFuncItem = JsonHelper.Deserialize<Dictionary<string, int>>(jsonStr);
+            var dicFuncItem = (string.IsNullOrWhiteSpace(jsonStr) ? null : JsonHelper.Deserialize<Dictionary<string, int>>(jsonStr)) ?? new Dictionary<string, int>();
             // The nav bar shows six entries at once. With six or fewer enabled types the scroll
             // arrows are hidden and the panel is reset to the origin so no entry stays scrolled
             // out of view.
@@ -356,6 +356,11 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 // Reading Exception marks the fault as observed, so it is not rethrown as an
                 // unobserved task exception.
                 var excep = t.Exception;
+                InvokeAction(() =>
+                {
+                    lblUpdateOrder.Enabled = true;
+                    LFMessageBox.Show(excep.GetBaseException().Message, "提示");
+                });
             }, TaskContinuationOptions.OnlyOnFaulted).ContinueWith(t =>
             {
                 t.Dispose();
