@@ -49,6 +49,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             this.pbClose.Image = MelreRo.FenneVex.Resources.ImagesContainer.GetImage(string.Format(this.pbClose.Tag.ToString(), "normal"));
             this.InitControlColor();
             ColorService.Instance.OnAppColorChanged += new EventHandler(Instance_OnAppColorChanged);
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         private void InitEvent()

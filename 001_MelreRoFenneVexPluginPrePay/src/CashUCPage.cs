@@ -28,6 +28,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             // applied by ShowControl.
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            Disposed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         /// <summary>

@@ -50,6 +50,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
             InitEvent();
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         protected override CreateParams CreateParams

@@ -33,6 +33,7 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
             this.InitControlColor();
 
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         /// <summary>

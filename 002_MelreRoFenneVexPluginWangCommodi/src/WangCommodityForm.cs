@@ -110,6 +110,9 @@ namespace MelreRo.FenneVex.Plugin.WangCommodity
     {
       // Detaching stops config changes from reloading a closed form.
       WangCommodityService.Instance.OnConfigChanged -= this.Instance_OnConfigChanged;
+      WangCommodityService.Instance.OnVerifyGoodsCompeleted -= this.Instance_OnVerifyGoodsCompeleted;
+      WangCommodityService.Instance.OnVerifyGoodsRecordLoadCompeleted -= this.Instance_OnVerifyGoodsRecordLoadCompeleted;
+      ColorService.Instance.OnAppColorChanged -= this.Instance_OnAppColorChanged;
       base.OnFormClosed(e);
     }
 

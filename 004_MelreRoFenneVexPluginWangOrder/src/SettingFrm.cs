@@ -89,6 +89,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             InitSystemPrinter();
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             WangOrderService.Instance.OnStoreListLoadCompeleted += new EventHandler<WangCommodityStoreListArg>(Instance_OnStoreListLoadCompeleted);
             // This message is sent again in DoClose with 1,1 instead of 0,0. Keep the two calls in
             // step.

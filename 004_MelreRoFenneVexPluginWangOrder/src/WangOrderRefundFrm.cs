@@ -77,6 +77,11 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             dgvOrderList.CellContentClick += dgvOrderList_CellContentClick;
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
             WangOrderService.Instance.OnEnableRefundLoadCompeleted += Instance_OnEnableRefundLoadCompeleted;
+            this.FormClosed += (s, e) =>
+            {
+                ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
+                WangOrderService.Instance.OnEnableRefundLoadCompeleted -= Instance_OnEnableRefundLoadCompeleted;
+            };
 
             Win32Utils.SendMessage(hWnd, MaskMessage, 0, 0);
         }

@@ -34,6 +34,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
 
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         private void lblCancel_Click(object sender, EventArgs e)

@@ -245,6 +245,12 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             WangReserveService.Instance.OnConfigChanged -= Instance_OnConfigChanged;
+            WangReserveService.Instance.OnOrderRecordLoadCompeleted -= Instance_OnOrderRecordLoadCompeleted;
+            WangReserveService.Instance.OnOrderRecordUpdateCompeleted -= Instance_OnOrderRecordUpdateCompeleted;
+            WangReserveService.Instance.OnOrderRefreshCompeleted -= Instance_OnOrderRefreshCompeleted;
+            WangReserveService.Instance.OnPackageRecordLoadCompeleted -= Instance_OnPackageRecordLoadCompeleted;
+            WangReserveService.Instance.OnPackageRecordUpdateCompeleted -= Instance_OnPackageRecordUpdateCompeleted;
+            ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             StopMonitorOrder();
             if (threadLoadOrder != null)
             {

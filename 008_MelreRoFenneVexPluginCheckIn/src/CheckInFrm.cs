@@ -41,6 +41,7 @@ namespace MelreRo.FenneVex.Plugin.CheckIn
             this.InitControlColor();
             // Recolors the themed controls whenever the app color changes.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         private void InitStyle()

@@ -230,6 +230,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
         private void InitEvent()
         {
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             pnlTitle.MouseDown += new MouseEventHandler(DragFormDown);
             pnlTitle.MouseMove += new MouseEventHandler(DragFormMove);
             lblName.MouseDown += new MouseEventHandler(DragFormDown);

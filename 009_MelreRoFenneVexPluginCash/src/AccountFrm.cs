@@ -60,6 +60,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
             // This subscribes to a shared singleton, so the singleton keeps a reference to this
             // form for as long as the subscription stays.
             ColorService.Instance.OnAppColorChanged += new EventHandler(Instance_OnAppColorChanged);
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
         
         /// <summary>

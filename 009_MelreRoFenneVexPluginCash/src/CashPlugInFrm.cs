@@ -29,6 +29,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
             dgvOrders.AutoGenerateColumns = false;
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         /// <summary>

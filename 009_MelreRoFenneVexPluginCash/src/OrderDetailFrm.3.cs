@@ -47,6 +47,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
             InitData();
             InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         private void OrderDetailFrm_Shown(object sender, EventArgs e)

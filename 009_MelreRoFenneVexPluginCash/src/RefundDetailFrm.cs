@@ -84,6 +84,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
             // The title panels are recoloured whenever the application colour scheme changes, so
             // they stay in step with NormalColor.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
 
             // This tells the host window this form has opened (wParam 0, lParam 0). DoClose sends
             // the same message number with 1, 1 on close. Only DoClose sends that closing

@@ -80,6 +80,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             this.InitStyle();
             this.InitControlColor();
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         /// <summary>

@@ -51,6 +51,7 @@ namespace MelreRo.FenneVex.Plugin.Member
             InitControlColor();
             // Re-applies the theme colours whenever the application colour changes.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;// 动态主题改变监听事件..
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace MelreRo.FenneVex.Tests
 
         public override void Dispose()
         {
-            // The forms never detach from the singleton's events; forget this test's handlers.
+            // The test's form stays open, attached to the singleton's events; forget its handlers.
             foreach (var field in typeof(WangCommodityService).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
             {
                 field.SetValue(WangCommodityService.Instance, null);

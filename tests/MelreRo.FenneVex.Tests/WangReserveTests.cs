@@ -28,7 +28,7 @@ namespace MelreRo.FenneVex.Tests
 
         public override void Dispose()
         {
-            // Closing stops the monitor thread; the forms never detach from the singleton's events.
+            // Closing stops the monitor thread and detaches the form; any other handlers are forgotten.
             _form.Close();
             foreach (var field in typeof(WangReserveService).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
             {

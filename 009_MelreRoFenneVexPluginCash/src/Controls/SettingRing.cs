@@ -50,6 +50,7 @@ namespace MelreRo.FenneVex.Plugin.Cash.Controls
             // Colours are re-applied whenever the app-wide colour changes, so an open dialog
             // follows a theme switch.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
         }
 
         #endregion

@@ -211,6 +211,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder.Assist
             InitControlColor();
             // Recolours the themed controls whenever the application colour changes.
             ColorService.Instance.OnAppColorChanged += Instance_OnAppColorChanged;
+            FormClosed += (s, e) => ColorService.Instance.OnAppColorChanged -= Instance_OnAppColorChanged;
             // Needs appContext for the main window handle, so it runs after the context is stored.
             this.InitFormStyle(appContext);
 
