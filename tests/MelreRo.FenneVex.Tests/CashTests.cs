@@ -195,6 +195,20 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void ASecondRefundOfACouponOrderLeavesWhatNeitherRefunded()
+        {
+            var couponOrder = new OrderItem { OrderId = "20251201113002", Payment = "alipay", Bank_Type = "pay", PayMoney = 26f, CouponDiscount = 2f, Pri_Paymoney = 24f, TotalMoney = 26f, PayStatus = 1, PayType = 1 };
+            _service.UpdateOrderWaterItem(couponOrder);
+            var detail = new OrderDetailFrm(_service, _service, couponOrder);
+            detail.Show();
+            Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "cashier01", "123456", 5f, 0m, "test");
+            Call(detail, "FrmCashRefund_btnClick", null, EventArgs.Empty, "cashier01", "123456", 3f, 0m, "test");
+            OrderItem recorded = _service.GetOrderItemByOrderId(couponOrder.OrderId);
+            Assert.Equal(8f, recorded.RefundMoney);
+            Assert.Equal(18f, recorded.Pri_Paymoney);
+        }
+
+        [Fact]
         public void RefundsByStaffWithoutTheRightOrOverThePaidAmountAreRefused()
         {
             AnswerMessageBoxes();
@@ -220,9 +234,14 @@ namespace MelreRo.FenneVex.Tests
             ICashService cash = Field<ICashService>(_form, "_cashService");
             cash.NewRefund(WxOrder, 5f, "少上一道菜", "2", PayTypeEnumOf("wxpay"), "pay.wxpay.refund_order", order.TradeNo, "", GlobalCacheService.Instance.GuidValue);
             cash.NewRefund(WxOrder, 3f, "汤洒了", "", PayTypeEnumOf("wxpay"), "pay.wxpay.refund_order", order.TradeNo, "", GlobalCacheService.Instance.GuidValue);
-            var history = new RefundDetailFrm(cash, new TestAppContext().MainHandle, order);
-            var rows = Field<DataGridView>(history, "dgvOrderList").Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value))).ToList();
-            Assert.Equal(new[] { "3|汤洒了|处理成功|店长", "5|少上一道菜|处理成功|收银员小王授权店长" }, rows);
+            Func<List<string>> rows = () => Field<DataGridView>(new RefundDetailFrm(cash, new TestAppContext().MainHandle, order), "dgvOrderList").Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Skip(1).Select(c => c.Value))).ToList();
+            Assert.Equal(new[] { "3|汤洒了|处理成功|店长", "5|少上一道菜|处理成功|收银员小王授权店长" }, rows());
+            // a staff member who has since left is no longer found
+            lock (Server.Sync)
+            {
+                Server.Table("cashStaff").First(s => (int)s["id"] == 2).Remove();
+            }
+            Assert.Equal(new[] { "3|汤洒了|处理成功|店长", "5|少上一道菜|处理成功|授权店长" }, rows());
         }
 
         private static Domain.Enum.PayTypeEnum PayTypeEnumOf(string payment)

@@ -83,6 +83,31 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void AfterACardOfType1TheNextMembersRowsShowAgain()
+        {
+            var form = Open();
+            Swipe(form, "80010001");
+            Assert.False(Field<Label>(form, "lblAvailPeriods").Visible);
+            Swipe(form, "80010003");
+            Assert.True(Field<Label>(form, "lblAvailPeriods").Visible);
+            Assert.True(Field<Label>(form, "lblCardExpiredate").Visible);
+            Assert.Equal(157, Field<Label>(form, "lblBelongShop").Top);
+        }
+
+        [Fact]
+        public void AMemberWithoutRemarksIsShownInFull()
+        {
+            lock (Server.Sync)
+            {
+                Server.Table("memberAccounts").First(m => (int)m["id"] == 2)["remarks"] = null;
+            }
+            var form = Open();
+            Swipe(form, "80010002");
+            Assert.Equal("十次卡", Field<Label>(form, "lblCardName").Text);
+            Assert.Single(Field<ListView>(form, "lvDataList").Items);
+        }
+
+        [Fact]
         public void ClickingAHistoryRowShowsThatMemberAgain()
         {
             var form = Open();
@@ -192,6 +217,11 @@ namespace MelreRo.FenneVex.Tests
             var notice = Field<Panel>(form, "pnlPersionMaker");
             Assert.True(notice.Visible);
             Assert.Same(notice, form.GetChildAtPoint(Field<Panel>(form, "pnlHeader").Location + new Size(580, 20)));
+            Field<TextBox>(form, "tbCardNum").Text = "80010001";
+            Call(form, "CheckInFrm_KeyPress", form, new KeyPressEventArgs('\r'));
+            System.Threading.Thread.Sleep(1000);
+            Assert.False(Field<bool>(form, "_isSwingCardLock"));
+            Assert.Empty(Server.Table("memberCheckIns"));
         }
 
         [Fact]

@@ -80,10 +80,37 @@ namespace MelreRo.FenneVex.Tests
         public void TheHistoryPagesThroughTheRedemptions()
         {
             Assert.Equal("100000000025", FirstCode());
+            Call(_form, "lblNumClick", Field<Label>(_form, "lblNum3"), EventArgs.Empty);
+            Assert.Equal(1, Field<int>(_form, "currentPage"));
             Call(_form, "lblNext_Click", null, EventArgs.Empty);
             Assert.True(WaitUntil(() => Field<int>(_form, "currentPage") == 2 && Field<ListView>(_form, "lvRecords").Items.Count == 5));
             Assert.Equal("100000000005", FirstCode());
             Assert.False(Field<Label>(_form, "lblNext").Enabled);
+        }
+
+        [Fact]
+        public void WithManyPagesTheNumbersFollowTheCurrentPage()
+        {
+            lock (Server.Sync)
+            {
+                JToken record = Server.Table("wangCommodityRecords").First();
+                for (int i = 0; i < 200; i++)
+                {
+                    Server.Table("wangCommodityRecords").Add(record.DeepClone());
+                }
+            }
+            Func<string> numbers = () => string.Join(" ", new[] { "lblNum1", "lblNum2", "lblNum3", "lblNum4", "lblNum5" }.Select(name => Field<Label>(_form, name).Text));
+            Call(_form, "lblFirst_Click", null, EventArgs.Empty);
+            Assert.True(WaitUntil(() => Field<int>(_form, "totalPage") == 12));
+            foreach (int page in new[] { 2, 3 })
+            {
+                Call(_form, "lblNext_Click", null, EventArgs.Empty);
+                Assert.True(WaitUntil(() => Field<int>(_form, "currentPage") == page));
+            }
+            Assert.Equal("3 4 ... 11 12", numbers());
+            Call(_form, "lblNumClick", Field<Label>(_form, "lblNum4"), EventArgs.Empty);
+            Assert.True(WaitUntil(() => Field<int>(_form, "currentPage") == 11));
+            Assert.Equal("3 4 ... 11 12", numbers());
         }
 
         [Fact]
