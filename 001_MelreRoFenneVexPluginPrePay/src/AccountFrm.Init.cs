@@ -7,7 +7,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
 {
     /// <summary>
     /// The pre-authorisation settlement dialog: its services, controls and constructor (the
-    /// layout is in AccountFrm.4.cs; 009's AccountFrm is the same dialog for cash).
+    /// layout is in AccountFrm.Window.cs; 009's AccountFrm is the same dialog for cash).
     /// </summary>
     public partial class AccountFrm : Form
     {

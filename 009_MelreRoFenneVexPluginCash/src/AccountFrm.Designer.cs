@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace MelreRo.FenneVex.Plugin.Cash
 {
 	/// <summary>
-	/// The settlement dialog's layout, the same as 001's (AccountFrm.4.cs there): Enter settles,
+	/// The settlement dialog's layout, the same as 001's (AccountFrm.Window.cs there): Enter settles,
 	/// Escape closes.
 	/// </summary>
 	public partial class AccountFrm : Form

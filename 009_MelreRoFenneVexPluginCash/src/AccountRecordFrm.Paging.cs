@@ -10,7 +10,7 @@ using Newtonsoft.Json.Linq;
 namespace MelreRo.FenneVex.Plugin.Cash
 {
     /// <summary>
-    /// 结算记录 (the rest is in AccountFrm.5.cs): the settlements kept in the program's Data
+    /// 结算记录 (the rest is in AccountRecordFrm.cs): the settlements kept in the program's Data
     /// folder, a page at a time.
     /// </summary>
     public partial class AccountRecordFrm : Form

@@ -14,7 +14,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
     /// <summary>
     /// 订单详情: one order of the cash order record. "更新订单" refreshes it from the back-end
     /// (OrderDetailFrm.cs), "退款" refunds it with a staff member's authorisation
-    /// (FrmCashRefund, OrderDetailFrm.2.cs). An order known only by its number is fetched as the
+    /// (FrmCashRefund, OrderDetailFrm.Refund.cs). An order known only by its number is fetched as the
     /// form opens.
     /// </summary>
     public partial class OrderDetailFrm : Form
