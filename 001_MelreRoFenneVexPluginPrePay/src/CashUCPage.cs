@@ -416,8 +416,8 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                 }
             }
 
-            // "..." is not a page number, so clicks on it are ignored.
-            if (label.Text == "...")
+            // "..." and blank labels are not page numbers, so clicks on them are ignored.
+            if (label.Text == "..." || string.IsNullOrWhiteSpace(label.Text))
             {
                 return;
             }

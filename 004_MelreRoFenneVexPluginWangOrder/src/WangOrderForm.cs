@@ -2084,7 +2084,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
         {
             Label lblSender = sender as Label;
             // "..." and the refund page already shown are ignored.
-            if (lblSender != null && lblSender.Text != "..." && (!currentRefundPage.ToString().Equals(lblSender.Text)))
+            if (lblSender != null && lblSender.Text != "..." && !string.IsNullOrWhiteSpace(lblSender.Text) && (!currentRefundPage.ToString().Equals(lblSender.Text)))
             {
                 int pageNumber = int.Parse(lblSender.Text);
                 LoadRefundList(txtRefundSearchContent.Text, pageNumber);
@@ -2395,7 +2395,7 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             Label lblSender = sender as Label;
             // Clicks on "..." or on the page already shown are ignored, so they don't start a
             // reload.
-            if (lblSender != null && lblSender.Text != "..." && (!currentPage.ToString().Equals(lblSender.Text)))
+            if (lblSender != null && lblSender.Text != "..." && !string.IsNullOrWhiteSpace(lblSender.Text) && (!currentPage.ToString().Equals(lblSender.Text)))
             {
                 int pageNumber = int.Parse(lblSender.Text);
                 LoadOrderList(txtOrderSearchContent.Text, pageNumber);

@@ -992,9 +992,9 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
 
             if (numCtr != null)
             {
-                // "..." is a gap marker, not a page. Clicking the page already shown does not
-                // reload it.
-                if (numCtr.Text != "...")
+                // "..." is a gap marker and a blank label no page. Clicking the page already shown
+                // does not reload it.
+                if (numCtr.Text != "..." && !string.IsNullOrWhiteSpace(numCtr.Text))
                 {
                     if (currentPage.ToString().Equals(numCtr.Text)==false)
                     {
@@ -1581,7 +1581,7 @@ namespace MelreRo.FenneVex.Plugin.WangReserve
 
             if (numCtr != null)
             {
-                if (numCtr.Text != "...")
+                if (numCtr.Text != "..." && !string.IsNullOrWhiteSpace(numCtr.Text))
                 {
                     if (currentPackagePage.ToString().Equals(numCtr.Text) == false)
                     {

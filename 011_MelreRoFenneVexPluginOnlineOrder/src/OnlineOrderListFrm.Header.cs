@@ -471,8 +471,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
             {
                 return;
             }
-            // The ellipsis label stands for skipped page numbers and cannot be clicked.
-            if (lblText.Text == "...")
+            // The ellipsis label stands for skipped page numbers and a blank label for none, so
+            // neither can be clicked.
+            if (lblText.Text == "..." || string.IsNullOrWhiteSpace(lblText.Text))
             {
                 return;
             }
