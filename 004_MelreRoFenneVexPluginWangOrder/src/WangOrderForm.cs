@@ -1927,6 +1927,12 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             else//中间页
             {
                 SetRefundFormCtrEnabled(true, true, true, true);
+                // Unless a label already shows the current page, the labels shift to show it.
+                if (!Array.Exists(new[] { lblRefundNum1, lblRefundNum2, lblRefundNum3, lblRefundNum4, lblRefundNum5 }, lbl => lbl.Text == currentRefundPage.ToString()))
+                {
+                    SetRefundPageNumNext();
+                    SetRefundPageNumPrev();
+                }
             }
         }
 
@@ -2232,6 +2238,12 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
             else//中间页
             {
                 SetFormCtrEnabled(true, true, true, true);
+                // Unless a label already shows the current page, the labels shift to show it.
+                if (!Array.Exists(new[] { lblNum1, lblNum2, lblNum3, lblNum4, lblNum5 }, lbl => lbl.Text == currentPage.ToString()))
+                {
+                    SetPageNumNext();
+                    SetPageNumPrev();
+                }
             }
         }
 
