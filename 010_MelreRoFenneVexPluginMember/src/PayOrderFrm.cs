@@ -594,13 +594,6 @@ namespace MelreRo.FenneVex.Plugin.Member
                     // success the lock stays held while DialogResult is set, so the form closes
                     // with it held.
                     System.Threading.Thread.Sleep(500);
-                    if (!rspModel)
-                    {
-                        InvokeAction(() =>
-                       {
-                           SetLockStatus(false);
-                       });
-                    }
                     if (rspModel)
                     {
                         InvokeAction(() =>
@@ -609,6 +602,13 @@ namespace MelreRo.FenneVex.Plugin.Member
                             // only after PayOrder has reported success.
                             DialogResult = DialogResult.OK;
                         });
+                    }
+                    else
+                    {
+                        InvokeAction(() =>
+                       {
+                           SetLockStatus(false);
+                       });
                     }
                 }).ContinueWith(t =>
                 {
