@@ -18,7 +18,11 @@ namespace MelreRo.FenneVex.Plugin.PrePay
         [DllImport("user32.dll", EntryPoint = "PostMessage")]
         public static extern int PostMessage(IntPtr hWnd, int msg, int wParam, int lParam);
 
+        /// <summary>
+        /// The window reads lParam after this returns, so it points at memory the caller keeps
+        /// until the message is handled (a marshalled copy would already be freed).
+        /// </summary>
         [DllImport("user32.dll", EntryPoint = "PostMessage", CharSet = CharSet.Auto)]
-        public static extern int PostMessage(IntPtr hWnd, int msg, int wParam, ref DatalParam lParam);
+        public static extern int PostMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
     }
 }
