@@ -122,7 +122,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
         private void AutoPrintNewOrder()
         {
             // Like AutoPrintPayOrder for the new-order queue: each order is printed and reported
-            // printed (status 1) once; a failed print or report leaves it for the next pass.
+            // printed (status 1) once; a failed print or report leaves it for the next pass, where
+            // a print that went through is only reported.
             if (!_isStartAutoUpdate || !GlobalCacheService.Instance.OnlineOrderPrintConfig.IsAutoNewOrderPrint || _isNewOrderPrintStatus)
             {
                 return;
@@ -142,7 +143,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                             {
                                 return;
                             }
-                            var printResult = _onlineOrderService.PrintVoucher(result.Data, orderType);
+                            var printResult = item.IsVoucherPrinted ? ResultModel<string>.Success(item.OrderId) : _onlineOrderService.PrintVoucher(result.Data, orderType);
                             if (printResult.Result != ResultCode.Success)
                             {
                                 if (!hasShowPrintErrorMessage)
@@ -152,6 +153,7 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                 }
                                 return;
                             }
+                            item.IsVoucherPrinted = true;
                             if (_onlineOrderService.SyncPrintNewOrderStatus(1, GlobalCacheService.Instance.OnlineOrderPrintConfig.AutoPrintNewOrderStartTime.ToString(), item.OrderId).Result == ResultCode.Success)
                             {
                                 dicPrintNewOrderItem.Remove(item);

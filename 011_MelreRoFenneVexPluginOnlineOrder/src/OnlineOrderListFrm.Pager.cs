@@ -596,7 +596,9 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                         if (_resultOrderInfo.Data.PaId == 1)
                                         {
                                             Action action = null;
-                                            var _result = _onlineOrderService.PrintVoucher(_resultOrderInfo.Data, _OrderTypeEnum);
+                                            // A voucher printed on an earlier pass is not printed
+                                            // again while its status report is retried.
+                                            var _result = item.IsVoucherPrinted ? ResultModel<string>.Success(item.OrderId) : _onlineOrderService.PrintVoucher(_resultOrderInfo.Data, _OrderTypeEnum);
                                             if (_result.Result != ResultCode.Success)
                                             {
                                                 // The print error box is shown at most once, since
@@ -614,12 +616,13 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                                             }
                                             else
                                             {
+                                                item.IsVoucherPrinted = true;
                                                 // The server is told about the print only when
                                                 // PrintVoucher succeeded; the order leaves the
                                                 // pay-print list and the last-printed id advances
                                                 // only when this status call also succeeds, so a
-                                                // failed status report leaves the item to be tried
-                                                // again on a later pass.
+                                                // failed status report leaves the item to be
+                                                // reported again on a later pass.
                                                 var resultPrint = _onlineOrderService.SyncPrintNewOrderStatus(2, GlobalCacheService.Instance.OnlineOrderPrintConfig.AutoPrintSuccessOrderStartTime.ToString(), item.OrderId);
                                                 if (resultPrint.Result == ResultCode.Success)
                                                 {

@@ -298,6 +298,28 @@ namespace MelreRo.FenneVex.Tests
         }
 
         [Fact]
+        public void APaidReceiptWhoseReportFailsIsReportedAgainButNotPrinted()
+        {
+            // the back-end takes no print reports for a while
+            var routes = Field<Dictionary<string, System.Reflection.MethodInfo>>(Server, "_routes");
+            System.Reflection.MethodInfo report = routes["/api/onlineorder/print/status"];
+            routes.Remove("/api/onlineorder/print/status");
+            Open();
+            System.Threading.Thread.Sleep(1100);
+            AddOrder("F8887", "food", FenneVexServer.FenneVexServer.Now(), paid: 1);
+            lock (Server.Sync)
+            {
+                Order("F8887")["ispaidprint"] = false;
+            }
+            Assert.NotNull(WaitForPrint("F8887", 45000, "商家联"));
+            ForgetPrints();
+            Assert.Null(WaitForPrint("F8887", 12000));
+            routes.Add("/api/onlineorder/print/status", report);
+            Assert.True(WaitUntil(() => (bool)Order("F8887")["ispaidprint"]));
+            Assert.Null(WaitForPrint("F8887", 1000));
+        }
+
+        [Fact]
         public void ACustomersCallIsAnsweredWithTheSoundAndClosed()
         {
             lock (Server.Sync)

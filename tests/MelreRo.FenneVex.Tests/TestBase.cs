@@ -221,6 +221,12 @@ namespace MelreRo.FenneVex.Tests
             return found;
         }
 
+        /// <summary>Lets WaitForPrint pass over the receipts written so far.</summary>
+        protected void ForgetPrints()
+        {
+            _earlierPdfs.UnionWith(Directory.GetFiles(PdfDir, "*.pdf"));
+        }
+
         /// <summary>What the command writes to its standard output; null when it fails.</summary>
         private static string Output(string command, string arguments)
         {

@@ -41,6 +41,9 @@ namespace MelreRo.FenneVex.Domain.Model
         public string Code { get; set; }
         public int Code_status { get; set; }
         public List<OnlineOrderGoods> Goods { get; set; }
+        /// <summary>The receipt of the print queue holding this copy is printed; only its report to the back-end is left.</summary>
+        [JsonIgnore]
+        public bool IsVoucherPrinted { get; set; }
 
         /// <summary>The payment state under the name the print queues read.</summary>
         [JsonIgnore]
