@@ -86,7 +86,7 @@ namespace MelreRo.FenneVex.Plugin.PrePay
                     payType = PayTypeEnum.AliPay;
                     break;
                 case "wxpay":
-                    payType = PayTypeEnum.AliPay;
+                    payType = PayTypeEnum.WxPay;
                     break;
                 case "bdpay":
                     payType = PayTypeEnum.BdPay;

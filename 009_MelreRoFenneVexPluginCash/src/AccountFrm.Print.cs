@@ -118,7 +118,7 @@ namespace MelreRo.FenneVex.Plugin.Cash
                     enumPay = PayTypeEnum.ALIPAY;
                     break;
                 case "wxpay":
-                    enumPay = PayTypeEnum.ALIPAY;
+                    enumPay = PayTypeEnum.WXPAY;
                     break;
                 case "bdpay":
                     enumPay = PayTypeEnum.BAIFUBAO;

@@ -40,8 +40,9 @@ namespace MelreRo.FenneVex.Plugin.Cash
             switch (payment)
             {
                 case "alipay":
-                case "wxpay":
                     return PayTypeEnum.ALIPAY;
+                case "wxpay":
+                    return PayTypeEnum.WXPAY;
                 case "bdpay":
                     return PayTypeEnum.BAIFUBAO;
                 case "unpay":

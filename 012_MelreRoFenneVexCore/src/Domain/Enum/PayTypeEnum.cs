@@ -2,7 +2,7 @@ namespace MelreRo.FenneVex.Domain.Enum
 {
     /// <summary>
     /// How an order was paid. The parts name the same channel in two spellings (ALIPAY and
-    /// AliPay, BAIFUBAO and BdPay, UNIONPAY and UnionPay); each pair is one value.
+    /// AliPay, WXPAY and WxPay, BAIFUBAO and BdPay, UNIONPAY and UnionPay); each pair is one value.
     /// </summary>
     public enum PayTypeEnum
     {
@@ -15,6 +15,8 @@ namespace MelreRo.FenneVex.Domain.Enum
         UNIONPAY = 3,
         UnionPay = UNIONPAY,
         /// <summary>Paid at the till through the client (member payment).</summary>
-        ClientPay = 4
+        ClientPay = 4,
+        WXPAY = 5,
+        WxPay = WXPAY
     }
 }
