@@ -24,7 +24,13 @@ namespace MelreRo.FenneVex.Plugin.Cash
 			// Returning true consumes Enter, so no child control also handles it.
 			if (keyData == Keys.Return)
 			{
-				this.Sure(null, null);
+				// Enter settles only while the confirm panel shows; hiding it at once keeps a
+				// second Enter from starting another settlement.
+				if (this.pnlSure.Visible)
+				{
+					this.pnlSure.Visible = false;
+					this.Sure(null, null);
+				}
 				result = true;
 			}
 			else

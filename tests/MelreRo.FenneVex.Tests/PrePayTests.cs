@@ -75,13 +75,18 @@ namespace MelreRo.FenneVex.Tests
         public void SettlingPrintsTheSummaryAndTheOrderList()
         {
             GlobalCacheService.Instance.ProgramConfig.PrePayAccountPrintOrde = true;
-            WhenOpen<PrePay.AccountFrm>(dialog => dialog.Sure(null, EventArgs.Empty));
+            // a second Enter while the first settles starts nothing
+            WhenOpen<PrePay.AccountFrm>(dialog => { Call(dialog, "ProcessCmdKey", new Message(), Keys.Return); Call(dialog, "ProcessCmdKey", new Message(), Keys.Return); });
             Call(_form, "lblAccount_Click", null, EventArgs.Empty);
             string summary = WaitForPrint("4780.00");
             Assert.Contains("1788.00", summary);
             Assert.Contains("290.00", summary);
             Assert.Contains("20251201090001", WaitForPrint("20251201090012"));
             Assert.Equal(1, (int)JArray.Parse(DataFile("Settlements.json")).Single()["is_pre"]);
+            lock (Server.Sync)
+            {
+                Assert.Single(Server.Table("prepayBatches"));
+            }
         }
 
         [Fact]
