@@ -47,6 +47,9 @@ namespace MelreRo.FenneVex.Tests
             Assert.Equal(10, OrderIds().Length);
             Assert.Equal("20251201090012", OrderIds()[0]);
             Assert.Equal("12", Field<Label>(Field<PrePay.CashUCPage>(_form, "cashUCPage"), "lblPageTotalCount").Text);
+            // two pages leave the third number blank
+            Click("lblNum3");
+            Assert.Equal("20251201090012", OrderIds()[0]);
             Click("lblNext");
             Assert.Equal(new[] { "20251201090002", "20251201090001" }, OrderIds());
         }
