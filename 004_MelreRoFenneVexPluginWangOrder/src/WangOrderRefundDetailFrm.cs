@@ -191,7 +191,9 @@ namespace MelreRo.FenneVex.Plugin.WangOrder
                 if (action == null) {
                     action = delegate()
                     {
-                        this.wangOrderRecord = e.ListRefundRecord;
+                        // The service tells every open detail form of every load; this one keeps
+                        // its own order's refunds.
+                        this.wangOrderRecord = e.ListRefundRecord == null ? null : e.ListRefundRecord.FindAll(r => r.Out_trade_no == this.Out_trade_no);
                         this.InitData();
                     };
                 }

@@ -341,10 +341,18 @@ namespace MelreRo.FenneVex.Tests
         public void RefundHistoryOfOneOrder()
         {
             OpenForm();
+            lock (Server.Sync)
+            {
+                Server.Table("wangOrderRefunds").Add(new JObject { ["pid"] = Pid, ["shop_id"] = ShopId, ["out_request_no"] = "KB10010005R1", ["out_trade_no"] = "KB10010005", ["refund_fee"] = 26, ["gmt_refund_pay"] = FenneVexServer.FenneVexServer.Now() });
+            }
             WangOrderRefundDetailFrm history = new WangOrderRefundDetailFrm(_host.Handle, "KB10010001");
             history.Show();
-            DataGridView rows = Field<DataGridView>(history, "dgvOrderList");
-            Assert.True(WaitUntil(() => rows.Rows.Count == 1));
+            // another order's history, open beside it, keeps to its own refunds
+            WangOrderRefundDetailFrm other = new WangOrderRefundDetailFrm(_host.Handle, "KB10010005");
+            other.Show();
+            DataGridView rows = Field<DataGridView>(history, "dgvOrderList"), otherRows = Field<DataGridView>(other, "dgvOrderList");
+            Assert.True(WaitUntil(() => rows.Rows.Count == 1 && otherRows.Rows.Count == 1));
+            Assert.False(WaitUntil(() => rows.Rows.Count > 1 || otherRows.Rows.Count > 1, 2000));
             Assert.Equal("KB10010001R1", rows.Rows[0].Cells[0].Value);
             Assert.Equal(28m, rows.Rows[0].Cells[2].Value);
         }
