@@ -259,6 +259,7 @@ namespace MelreRo.FenneVex.Tests
             Field<TextBox>(ring, "txtCustomCashSoundPath").Text = string.Empty;
             Call(ring, "OkClick", null, EventArgs.Empty);
             Assert.Contains("请选择自定义声音文件", Messages.Single());
+            Assert.False(GlobalCacheService.Instance.ProgramConfig.UseCustomCashSound);
             Field<RadioButton>(ring, "radioDefault").Checked = true;
             Field<CheckBox>(ring, "chkUseSoundEffect").Checked = false;
             Call(ring, "OkClick", null, EventArgs.Empty);

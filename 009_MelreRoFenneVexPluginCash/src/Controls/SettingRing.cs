@@ -213,7 +213,6 @@ namespace MelreRo.FenneVex.Plugin.Cash.Controls
         {
             // Set when validation fails; the dialog then stays open and nothing is saved.
             bool check = false;
-            GlobalCacheService.Instance.ProgramConfig.UseCustomCashSound = radioCustom.Checked;
             if (radioCustom.Checked)
             {
                 // Custom mode needs a path; an empty box shows a prompt instead of saving.
@@ -245,8 +244,9 @@ namespace MelreRo.FenneVex.Plugin.Cash.Controls
 
             if (!check)
             {
-                // The sound switch and the save to local config happen only after validation
+                // The sound switches and the save to local config happen only after validation
                 // passes.
+                GlobalCacheService.Instance.ProgramConfig.UseCustomCashSound = radioCustom.Checked;
                 GlobalCacheService.Instance.ProgramConfig.UseCashSoundEffect = chkUseSoundEffect.Checked;
                 GlobalCacheService.Instance.SaveConfig(SaveConfigEnum.Loc);
                 // DialogResult is set before closing so the caller of ShowDialog sees OK; Cancel
