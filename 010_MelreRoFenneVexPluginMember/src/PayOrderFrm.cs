@@ -511,12 +511,12 @@ namespace MelreRo.FenneVex.Plugin.Member
             string notes = tbNotes.Text.Trim();
             PayTypeEnum payType = PayTypeEnum.ClientPay;
             // The text boxes are read here, not the confirmed fields, and ConvertToMoney maps
-            // blank or malformed text to 0. Example: Money 200, balance box 60, mobile box 30
-            // gives 110.
+            // blank or malformed text to 0. Only the balance share comes off the balance: Money
+            // 200, balance box 60, mobile box 30 gives 140.
             decimal initMoney = Convert.ToDecimal(ConvertToMoney(_memberInfo.Money.ToString()));
             decimal yuePayMoney = Convert.ToDecimal(ConvertToMoney(tbOtherMoney.Text.ToString()));
             decimal mobilePayMoney = Convert.ToDecimal(ConvertToMoney(tbMobileMoney.Text.ToString()));
-            decimal resultMoney = initMoney - (yuePayMoney + mobilePayMoney);
+            decimal resultMoney = initMoney - yuePayMoney;
             string orderId = string.Empty;
             if (_memberInfo != null)
             {
