@@ -692,8 +692,8 @@ namespace MelreRo.FenneVex.Plugin.OnlineOrder
                 {
                     this.UpdateClientDBDataInfo(item, item.OrderId);
                 }
-                //2 重新获取更新后的本地数据
-                list = this._onlineOrderLocalService.GetClientOrderList(_orderType, _page, "");
+                //2 重新获取更新后的本地数据 (the day chosen in the picker, as DoGetDataList read it)
+                list = this._onlineOrderLocalService.GetClientOrderList(_orderType, _page, this.dtpSeachData.Value.ToString("yyyy-MM-dd"));
                 return list;
             });
             tk.ContinueWith(t =>

@@ -176,6 +176,8 @@ namespace MelreRo.FenneVex.Tests
         [Fact]
         public void OrderListPagesThroughTheLocalStoreWithStatusesFromTheBackEnd()
         {
+            // an order of two days ago
+            AddOrder("T899", "waimai", FenneVexServer.FenneVexServer.Now() - 2 * 86400);
             BaseForm form = OpenWithTwelveTakeoutOrders();
             Assert.True(WaitUntil(() => LocalStore().Contains("T911"), FirstSyncTimeout));
             lock (Server.Sync)
@@ -187,6 +189,12 @@ namespace MelreRo.FenneVex.Tests
             Assert.True(WaitUntil(() => RowText(form, "T911").Contains("已确认")));
             Call(form, "lblNumClick", Field<Label>(form, "lblNum2"), EventArgs.Empty);
             Assert.True(WaitUntil(() => Grid(form).Rows.Count == 4 && Row(form, "T900") != null));
+            // hiding a column and showing it again reloads the page, still of the day
+            ToolStripItem column = Field<Panel>(form, "pnlHeader").ContextMenuStrip.Items[0];
+            Call(form, "TmsItem_Click", column, EventArgs.Empty);
+            Call(form, "TmsItem_Click", column, EventArgs.Empty);
+            Assert.False(WaitUntil(() => Row(form, "T899") != null, 5000));
+            Assert.Equal(4, Grid(form).Rows.Count);
         }
 
         [Fact]
