@@ -515,7 +515,6 @@ namespace MelreRo.FenneVex.Plugin.Member
             // 200, balance box 60, mobile box 30 gives 140.
             decimal initMoney = Convert.ToDecimal(ConvertToMoney(_memberInfo.Money.ToString()));
             decimal yuePayMoney = Convert.ToDecimal(ConvertToMoney(tbOtherMoney.Text.ToString()));
-            decimal mobilePayMoney = Convert.ToDecimal(ConvertToMoney(tbMobileMoney.Text.ToString()));
             decimal resultMoney = initMoney - yuePayMoney;
             string orderId = string.Empty;
             if (_memberInfo != null)
